@@ -1,0 +1,6 @@
+namespace EmergencyApp.PhoneNumbers
+{
+    public partial class Resources_Phone_Numbers : global::Xamarin.Forms.ResourceDictionary
+    {
+    }
+}
