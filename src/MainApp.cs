@@ -56,6 +56,11 @@ namespace EmergencyApp
         {
             FocusMe();
         }
+        private void FocusMe()
+        {
+            BringToFront();
+            Focus();
+        }
         /// <summary>
         /// Returns true only when at least one alarm device was found. Any exception, including one
         /// from GetLocalIPAddress, int.Parse or GetDeviceInfo, empties both the list and the grid
