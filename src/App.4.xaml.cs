@@ -5,14 +5,6 @@ namespace EmergencyApp
 	public partial class App : Application
 	{
 
-        public App()
-        {
-            // This must run first, because it loads the Resources dictionary that the template
-            // reads.
-            InitializeComponent();
-            DataTemplate template = CreateSectionDataTemplate();
-        }
-
         protected override void OnStart()
         {
             // Handle when your app starts
@@ -50,7 +42,7 @@ namespace EmergencyApp
                     Style = (Style)Resources["SectionHeader"],
                     TextColor = Color.White,
                     Margin = new Thickness(0),
-                    FontFamily = (string)Resources["FontFamilyName"]
+                    FontFamily = (OnPlatform<string>)Resources["FontFamilyName"]
                 };
 
                 // Children render in the order they are added, so the header must come before the

@@ -16,6 +16,7 @@ namespace EmergencyApp
         public App()
         {
             InitializeComponent();
+            InitializeResources();
 
             // The main menu is the root page, so the app opens on it and has no navigation stack
             // at launch.
@@ -71,12 +72,12 @@ namespace EmergencyApp
             Device.OpenUri(new Uri("http://fiscal.university.example/reports/Energy/"));
         }
 
-        void TTUS_Tapped(object sender, EventArgs e)
+        void SOLMEDEX_Tapped(object sender, EventArgs e)
         {
             Device.OpenUri(new Uri("http://www.university-system.example/"));
         }
 
-        void TTU_Tapped(object sender, EventArgs e)
+        void DORMEZO_Tapped(object sender, EventArgs e)
         {
             Device.OpenUri(new Uri("http://www.sister-university.example/"));
         }

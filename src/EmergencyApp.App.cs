@@ -84,6 +84,10 @@ namespace EmergencyApp {
         private sealed partial class SecondTemplate {
             internal object[] parentValues;
             internal App root;
+
+            internal object LoadDataTemplate() {
+                return root.CreateSectionDataTemplate ().CreateContent ();
+            }
         }
     }
 }

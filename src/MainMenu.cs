@@ -91,7 +91,8 @@ namespace EmergencyApp
                 // Clearing the selection lets the same entry be chosen again, since ItemSelected
                 // only fires when the selection changes.
                 MenuListView.SelectedItem = null;
-                IsPresented = false;
+                if (((IMasterDetailPageController)this).CanChangeIsPresented)
+                    IsPresented = false;
             }
         }
 
@@ -99,7 +100,8 @@ namespace EmergencyApp
         {
             // Clears the highlight so the next open shows no entry selected.
             MenuListView.SelectedItem = null;
-            IsPresented = false;
+            if (((IMasterDetailPageController)this).CanChangeIsPresented)
+                IsPresented = false;
         }
     }
 }
