@@ -1,0 +1,39 @@
+using System.IO;
+using FormsHost;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+using Xunit;
+
+// Xamarin.Forms and the Notificator keep static state: the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EmergencyApp.Tests
+{
+    /// <summary>Starts the E-App in the host stand-in and collects what it prints.</summary>
+    public class AppRun
+    {
+        private readonly StringWriter output = new StringWriter();
+        public Host Host { get; }
+
+        public AppRun(TargetIdiom idiom = TargetIdiom.Phone, DeviceOrientation orientation = DeviceOrientation.Portrait)
+        {
+            Host = new Host(idiom, output, orientation);
+            Host.Start();
+        }
+
+        /// <summary>Carries out the commands and returns what was printed since the last call.</summary>
+        public string Do(params string[] commands)
+        {
+            foreach (string command in commands)
+                Host.Command(command);
+            return Take();
+        }
+
+        public string Take()
+        {
+            string text = output.ToString();
+            output.GetStringBuilder().Clear();
+            return text;
+        }
+    }
+}
