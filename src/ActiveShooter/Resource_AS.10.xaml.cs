@@ -4,8 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.ActiveShooter
 {
-    [XamlFilePath("ActiveShooter\\Resource_AS.xaml")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Resource_AS : ResourceDictionary
     {
         /// <summary>

@@ -3,11 +3,13 @@ using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.ActiveShooter
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Resource_AS : ResourceDictionary
     {
         private sealed partial class af
         {
+            internal object[] parentValues;
+            internal Resource_AS root;
+
             /// <summary>
             /// Builds a fresh card tree on every call, so each caller gets its own views. Styles
             /// are resolved at build time, not bound dynamically, so later resource changes do not

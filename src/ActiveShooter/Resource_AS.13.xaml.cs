@@ -2,8 +2,6 @@ using Plugin.Geolocator;
 using Plugin.Geolocator.Abstractions;
 
 
-using Java.IO;
-
 using System.Net.Http;
 
 
@@ -26,8 +24,6 @@ using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.ActiveShooter
 {
-    [XamlCompilationAttribute(XamlCompilationOptions.Compile)]
-    [XamlFilePath("ActiveShooter\\Resource_AS.xaml")]
     public partial class Resource_AS: ResourceDictionary
     {
     }

@@ -6,10 +6,11 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.ActiveShooter {
-	[XamlFilePath("ActiveShooter\\Resource_AS.xaml")]
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Resource_AS : global::Xamarin.Forms.ResourceDictionary {
 		private sealed partial class ag : global::System.Object {
+			internal object[] parentValues;
+			internal Resource_AS root;
+
 			/// <summary>
 			/// Builds and returns a new section tree on every call, so each use of the template
 			/// gets its own views and its own name scope. Nothing is cached or shared between

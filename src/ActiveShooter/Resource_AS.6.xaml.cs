@@ -8,6 +8,9 @@ using Xamarin.Forms.Xaml.Internals;
 namespace EmergencyApp.ActiveShooter {
 	public partial class Resource_AS : ResourceDictionary {
 		private sealed partial class AfterTemplateLoader {
+			internal object[] parentValues;
+			internal Resource_AS root;
+
 			internal object LoadDataTemplate() {
 				var root = new StackLayout();
 				var nameScope = new NameScope();

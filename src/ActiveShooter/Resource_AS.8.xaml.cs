@@ -6,6 +6,9 @@ namespace EmergencyApp.ActiveShooter
 {
 	public partial class Resource_AS : ResourceDictionary {
 		private sealed partial class ad {
+			internal object[] parentValues;
+			internal Resource_AS root;
+
 			internal object LoadDataTemplate() {
 				var section = new StackLayout();
 				// Each instance the template builds gets its own name scope, so names inside one
@@ -72,10 +75,7 @@ namespace EmergencyApp.ActiveShooter
 			/// </summary>
 			private Style FindStyle(string key) {
 				foreach (var parent in parentValues) {
-					var provider = parent as IResourcesProvider;
-					// IsResourcesCreated is checked so that reading Resources does not create an
-					// empty dictionary on every parent it searches.
-					var dictionary = provider != null && provider.IsResourcesCreated ? provider.Resources : parent as ResourceDictionary;
+					var dictionary = parent as ResourceDictionary ?? (parent as VisualElement)?.Resources;
 					if (dictionary != null && dictionary.TryGetValue(key, out var value))
 						return (Style)value;
 				}

@@ -1,4 +1,5 @@
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.ActiveShooter
@@ -13,6 +14,13 @@ namespace EmergencyApp.ActiveShooter
         {
             // Loads the XAML-defined styles and templates; entries are missing without it.
             InitializeComponent();
+            ((IDataTemplate)this["NowTemplate"]).LoadTemplate = CreateNowStackLayoutTemplate().CreateContent;
+            ((IDataTemplate)this["DuringTemplate"]).LoadTemplate = LoadDuringTemplate;
+            ((IDataTemplate)this["AfterTemplate"]).LoadTemplate = new AfterTemplateLoader { parentValues = new object[] { this["AfterTemplate"], this }, root = this }.LoadDataTemplate;
+            ((IDataTemplate)this["AvoidTemplate"]).LoadTemplate = new ad { parentValues = new object[] { this["AvoidTemplate"], this }, root = this }.LoadDataTemplate;
+            ((IDataTemplate)this["DenyTemplate"]).LoadTemplate = LoadDenyTemplate;
+            ((IDataTemplate)this["DefendTemplate"]).LoadTemplate = new af { parentValues = new object[] { this["DefendTemplate"], this }, root = this }.LoadDataTemplate;
+            ((IDataTemplate)this["LockdownTemplate"]).LoadTemplate = new ag { parentValues = new object[] { this["LockdownTemplate"], this }, root = this }.LoadDataTemplate;
         }
     }
 }
