@@ -1,8 +1,6 @@
 using System;
 using Android.Content;
 using Android.Locations;
-using Android.Runtime;
-using Android.Widget;
 using Plugin.Geolocator.Abstractions;
 using Plugin.Permissions;
 using Plugin.Permissions.Abstractions;
@@ -79,14 +77,14 @@ namespace EmergencyApp.PhoneNumbers
             // Check if GPS-Location ist turned on
             // Start Android feature to Turn On Location Service (GPS)
 
-            var locationManager = (LocationManager)Android.App.Application.Context.GetSystemService(Android.Content.Context.LocationService);
+            var locationManager = (LocationManager)global::Android.App.Application.Context.GetSystemService(global::Android.Content.Context.LocationService);
 
             if (!locationManager.IsProviderEnabled(LocationManager.GpsProvider))
             {
                 var result11 = await Application.Current.MainPage.DisplayAlert("Location", "Please Turn On Location", "OK", "CANCEL");
                 if (result11)
                 {
-                    Context context = Android.App.Application.Context;
+                    Context context = global::Android.App.Application.Context;
                     var intent = new Intent(global::Android.Provider.Settings.ActionLocationSourceSettings);
                     // NewTask is required because the settings screen is started from the
                     // application context, not an activity.

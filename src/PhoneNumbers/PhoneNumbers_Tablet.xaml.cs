@@ -83,7 +83,7 @@ namespace EmergencyApp.PhoneNumbers
         public async void LocationAlert()
         {
 
-            if (!((LocationManager)Android.App.Application.Context.GetSystemService(Context.LocationService)).IsProviderEnabled(LocationManager.GpsProvider))
+            if (!((LocationManager)global::Android.App.Application.Context.GetSystemService(Context.LocationService)).IsProviderEnabled(LocationManager.GpsProvider))
             {
                 // DisplayAlert returns true for "OK" and false for "CANCEL".
                 bool answer = await Application.Current.MainPage.DisplayAlert("Location", "Please Turn On Location", "OK", "CANCEL");
@@ -94,8 +94,8 @@ namespace EmergencyApp.PhoneNumbers
                 }
                 else
                 {
-                    Android.Content.Context context2 = Android.App.Application.Context;
-                    Intent intent2 = new Intent(Android.Provider.Settings.ActionLocationSourceSettings);
+                    global::Android.Content.Context context2 = global::Android.App.Application.Context;
+                    Intent intent2 = new Intent(global::Android.Provider.Settings.ActionLocationSourceSettings);
                     // NewTask is needed because the application context, not an activity, starts
                     // the settings screen.
                     intent2.SetFlags(ActivityFlags.NewTask);

@@ -1,6 +1,5 @@
 using System;
 using Xamarin.Forms;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.PhoneNumbers
@@ -13,6 +12,7 @@ namespace EmergencyApp.PhoneNumbers
             // Every style and city template is added here, so the Tapped handlers below only fire
             // once a template from this dictionary is in use.
             InitializeComponent();
+            BuildResources();
         }
 
         //Call Methods for Abilene
@@ -173,7 +173,7 @@ namespace EmergencyApp.PhoneNumbers
         /// from Application.Current.Resources, so it must be defined before this dictionary is
         /// built or the setter gets null.
         /// </summary>
-        void InitializeComponent()
+        void BuildResources()
         {
             //Red section label
             var sectionLabelRedFont = new Style(typeof(Label));
@@ -261,32 +261,28 @@ namespace EmergencyApp.PhoneNumbers
             callInfoLoader.parentValues = new object[] { callInfo, this };
             Add("CallInfo", callInfo);
 
-            var abileneLoader = new AbilenePhNosLoader { root = this };
+            var abileneLoader = new AbileneDataTemplate { root = this };
             var abilenePhNos = new ControlTemplate(abileneLoader.LoadDataTemplate);
             abileneLoader.parentValues = new object[] { abilenePhNos, this };
             Add("AbilenePhNos", abilenePhNos);
 
-            var amarilloLoader = new AmarilloPhNosLoader { root = this };
-            var amarilloPhNos = new ControlTemplate(amarilloLoader.LoadDataTemplate);
-            amarilloLoader.parentValues = new object[] { amarilloPhNos, this };
+            var amarilloPhNos = new ControlTemplate(LoadAmarilloTemplate);
             Add("AmarilloPhNos", amarilloPhNos);
 
-            var dallasLoader = new DallasPhNosLoader { root = this };
-            var dallasPhNos = new ControlTemplate(dallasLoader.LoadDataTemplate);
-            dallasLoader.parentValues = new object[] { dallasPhNos, this };
+            var dallasPhNos = new ControlTemplate(CreateDallasSection);
             Add("DallasPhNos", dallasPhNos);
 
-            var midlandLoader = new MidlandPhNosLoader { root = this };
+            var midlandLoader = new MidlandTemplate { root = this };
             var midlandPhNos = new ControlTemplate(midlandLoader.LoadDataTemplate);
             midlandLoader.parentValues = new object[] { midlandPhNos, this };
             Add("MidlandPhNos", midlandPhNos);
 
-            var lubbockLoader = new LubbockPhNosLoader { root = this };
+            var lubbockLoader = new s { root = this };
             var lubbockPhNos = new ControlTemplate(lubbockLoader.LoadDataTemplate);
             lubbockLoader.parentValues = new object[] { lubbockPhNos, this };
             Add("LubbockPhNos", lubbockPhNos);
 
-            var odessaLoader = new OdessaPhNosLoader { root = this };
+            var odessaLoader = new t { root = this };
             var odessaPhNos = new ControlTemplate(odessaLoader.LoadDataTemplate);
             odessaLoader.parentValues = new object[] { odessaPhNos, this };
             Add("OdessaPhNos", odessaPhNos);

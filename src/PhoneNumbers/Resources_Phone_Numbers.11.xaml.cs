@@ -7,6 +7,9 @@ namespace EmergencyApp.PhoneNumbers
     {
         private sealed partial class s
         {
+            internal object[] parentValues;
+            internal Resources_Phone_Numbers root;
+
             internal object LoadDataTemplate()
             {
                 var cursor = new StackLayout

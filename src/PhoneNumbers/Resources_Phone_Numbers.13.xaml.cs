@@ -8,6 +8,9 @@ using Xamarin.Forms.Xaml.Internals;
 namespace EmergencyApp.PhoneNumbers {
     public partial class Resources_Phone_Numbers : ResourceDictionary {
         private sealed partial class t {
+            internal object[] parentValues;
+            internal Resources_Phone_Numbers root;
+
             /// <summary>
             /// Builds the section fresh on each call, so every instance gets its own labels, tap
             /// recognizers and name scope. All four number labels use the same pattern: a black

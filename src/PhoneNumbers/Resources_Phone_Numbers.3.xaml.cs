@@ -4,6 +4,9 @@ using Xamarin.Forms.Xaml;
 namespace EmergencyApp.PhoneNumbers {
     public partial class Resources_Phone_Numbers : ResourceDictionary {
         private sealed partial class AbileneDataTemplate {
+            internal object[] parentValues;
+            internal Resources_Phone_Numbers root;
+
             internal object LoadDataTemplate() {
                 global::Xamarin.Forms.Label label1 = new global::Xamarin.Forms.Label();
                 global::Xamarin.Forms.BoxView boxview1 = new global::Xamarin.Forms.BoxView();
@@ -34,7 +37,7 @@ namespace EmergencyApp.PhoneNumbers {
                 stackLayout.Children.Add(label2);
                 label3.SetValue(Label.TextProperty, "\uF2A0  325-555-0100");
                 label3.SetValue(VisualElement.StyleProperty, FindStyle("SectionLabelRedFont"));
-                tapgesturerecognizer1.Tapped += root.AbileneTTSD_Tapped;
+                tapgesturerecognizer1.Tapped += root.AbileneWELTELIO_Tapped;
                 tapgesturerecognizer1.SetValue(TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
                 label3.GestureRecognizers.Add(tapgesturerecognizer1);
                 stackLayout.Children.Add(label3);

@@ -3,14 +3,8 @@ using Xamarin.Forms;
 
 namespace EmergencyApp.PhoneNumbers
 {
-    [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
     public partial class Resources_Phone_Numbers : ResourceDictionary
     {
-        public Resources_Phone_Numbers()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds one campus section as a StackLayout: heading, divider, then a title label and a
         /// tappable number label for each office, in the order added here.
@@ -19,17 +13,17 @@ namespace EmergencyApp.PhoneNumbers
         {
             var section = new StackLayout
             {
-                Style = (Style)this["SectionStylesGrey"]
+                Style = FindSectionStyle("SectionStylesGrey")
             };
 
             section.Children.Add(new Label
             {
                 Text = "AMARILLO",
-                Style = (Style)this["SectionHeader"]
+                Style = FindSectionStyle("SectionHeader")
             });
             section.Children.Add(new BoxView
             {
-                Style = (Style)this["HorizontalLine"]
+                Style = FindSectionStyle("HorizontalLine")
             });
 
             // Each number text begins with a single glyph character and two spaces before the
@@ -43,22 +37,18 @@ namespace EmergencyApp.PhoneNumbers
             return section;
         }
 
-        /// <summary>
-        /// Every style key looked up through this[...] must exist in this dictionary; a missing key
-        /// throws when the entry is built.
-        /// </summary>
         private void AddPhoneEntry(StackLayout section, string title, string number, EventHandler tapped)
         {
             section.Children.Add(new Label
             {
                 Text = title,
-                Style = (Style)this["SectionLabelBlackFont"]
+                Style = FindSectionStyle("SectionLabelBlackFont")
             });
 
             var numberLabel = new Label
             {
                 Text = number,
-                Style = (Style)this["SectionLabelRedFont"]
+                Style = FindSectionStyle("SectionLabelRedFont")
             };
             var tap = new TapGestureRecognizer
             {

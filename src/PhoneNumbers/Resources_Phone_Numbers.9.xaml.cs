@@ -8,6 +8,8 @@ using Xamarin.Forms.Internals;
 namespace EmergencyApp.PhoneNumbers {
 	public partial class Resources_Phone_Numbers : ResourceDictionary {
 		private sealed partial class MidlandTemplate {
+			internal object[] parentValues;
+			internal Resources_Phone_Numbers root;
 
 			internal object LoadDataTemplate() {
 				var layout = new Xamarin.Forms.StackLayout();

@@ -4,7 +4,7 @@ using Xamarin.Forms.Internals;
 
 namespace EmergencyApp.PhoneNumbers {
     public partial class Resources_Phone_Numbers : ResourceDictionary {
-        private sealed partial class n {
+        private sealed partial class CallInfoLoader {
             internal object LoadDataTemplate() {
                 StackLayout section = new StackLayout();
                 // Each built section gets its own name scope, so names inside one instance don't

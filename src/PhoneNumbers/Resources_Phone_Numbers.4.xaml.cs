@@ -1,8 +1,0 @@
-using Xamarin.Forms;
-using Xamarin.Forms.Xaml;
-
-namespace EmergencyApp.PhoneNumbers {
-    [global::Xamarin.Forms.Xaml.XamlCompilationAttribute(global::Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
-    public partial class Resources_Phone_Numbers : global::Xamarin.Forms.ResourceDictionary {
-    }
-}

@@ -1,6 +1,0 @@
-namespace EmergencyApp.PhoneNumbers
-{
-    public partial class Resources_Phone_Numbers : global::Xamarin.Forms.ResourceDictionary
-    {
-    }
-}
