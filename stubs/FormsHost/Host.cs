@@ -85,14 +85,29 @@ namespace FormsHost
             Settle();
         }
 
+        /// <summary>FormsHost.exe Phone|Tablet [--landscape] [--gps off] [--permission denied]
+        /// [--position LATITUDE,LONGITUDE]: the device's answers to the location check.</summary>
         public static void Main(string[] args)
         {
             TargetIdiom idiom = args.Length > 0 && args[0].Equals("Tablet", StringComparison.OrdinalIgnoreCase) ? TargetIdiom.Tablet : TargetIdiom.Phone;
+            string Option(string name) => args.SkipWhile(a => a != name).Skip(1).FirstOrDefault();
+            SetLocation(Option("--gps") != "off", Option("--permission") != "denied", Option("--position"));
             var host = new Host(idiom, Console.Out, args.Contains("--landscape") ? DeviceOrientation.Landscape : DeviceOrientation.Portrait);
             host.Start();
             string line;
             while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
                 host.Command(line);
+        }
+
+        /// <summary>Sets what the device answers: location switched on, the app's location
+        /// permission, and its position ("latitude,longitude"; null when it has no fix).</summary>
+        public static void SetLocation(bool gpsOn, bool permissionGranted, string position)
+        {
+            Android.DeviceSettings.GpsProviderEnabled = gpsOn;
+            Plugin.Geolocator.GeolocatorSettings.IsGeolocationEnabled = gpsOn;
+            Plugin.Permissions.PermissionSettings.LocationPermission = permissionGranted ? Plugin.Permissions.Abstractions.PermissionStatus.Granted : Plugin.Permissions.Abstractions.PermissionStatus.Denied;
+            double[] degrees = position?.Split(',').Select(d => double.Parse(d, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            Plugin.Geolocator.GeolocatorSettings.Position = degrees == null ? null : new Plugin.Geolocator.Abstractions.Position(degrees[0], degrees[1]);
         }
 
         /// <summary>Runs what the command set off, sends Appearing to a newly shown page, prints it.</summary>
@@ -102,6 +117,10 @@ namespace FormsHost
             Page page = ShownPage();
             if (page != appeared)
             {
+                // What the platform's renderers do once a page is on screen.
+                foreach (Page onScreen in new[] { App.MainPage, (App.MainPage as MasterDetailPage)?.Detail, page })
+                    if (onScreen != null)
+                        onScreen.IsPlatformEnabled = true;
                 appeared?.SendDisappearing();
                 App.MainPage.SendAppearing();
                 page.SendAppearing();

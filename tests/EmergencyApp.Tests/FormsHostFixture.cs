@@ -17,6 +17,8 @@ namespace EmergencyApp.Tests
 
         public AppRun(TargetIdiom idiom = TargetIdiom.Phone, DeviceOrientation orientation = DeviceOrientation.Portrait)
         {
+            // The Android stand-in prints the activities it starts to the console.
+            System.Console.SetOut(output);
             Host = new Host(idiom, output, orientation);
             Host.Start();
         }
