@@ -4,11 +4,12 @@ using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.Fire
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Resources_Fire : ResourceDictionary
     {
         private sealed partial class u
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 var section = new StackLayout();
@@ -67,13 +68,8 @@ namespace EmergencyApp.Fire
                 foreach (var parent in parentValues)
                 {
                     object value;
-                    var provider = parent as IResourcesProvider;
-                    // IsResourcesCreated is checked first so that reading Resources does not build
-                    // an empty dictionary on a parent that has none.
-                    if (provider != null && provider.IsResourcesCreated && provider.Resources.TryGetValue(key, out value))
-                        return (Style)value;
-                    var dictionary = parent as ResourceDictionary;
-                    if (dictionary != null && dictionary.TryGetValue(key, out value))
+                    var resources = parent as ResourceDictionary ?? (parent as VisualElement)?.Resources;
+                    if (resources != null && resources.TryGetValue(key, out value))
                         return (Style)value;
                 }
 

@@ -7,6 +7,8 @@ namespace EmergencyApp.Fire
     {
         private sealed partial class EvacuateTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 // Every element calls FindStyle, so all eight style keys must resolve before this

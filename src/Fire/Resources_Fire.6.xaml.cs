@@ -8,21 +8,12 @@ using System.Linq.Expressions;
 
 namespace EmergencyApp.Fire
 {
-    [XamlFilePath("Fire/Resources_Fire.xaml")]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Resources_Fire : ResourceDictionary
     {
-        public Resources_Fire()
-        {
-            InitializeComponent();
-        }
-        private void InitializeComponent()
-        {
-            global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(Resources_Fire));
-        }
-
         private sealed partial class FireExtinguisherTemplate
         {
+            internal object[] parentValues;
+
             internal object LoadDataTemplate()
             {
                 // Order of children is the card's visual order: header, divider, then the three

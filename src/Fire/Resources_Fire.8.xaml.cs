@@ -4,11 +4,8 @@ using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.Fire
 {
-	[XamlCompilation(XamlCompilationOptions.Compile)]
 	public partial class Resources_Fire : ResourceDictionary
 	{
-		public Resources_Fire () => InitializeComponent ();
-
 		View CreateAreaOfRefugeSection ()
 		{
 			// The header and horizontal line come before the bullets, so child order sets the

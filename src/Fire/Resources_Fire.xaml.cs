@@ -1,8 +1,12 @@
 using Xamarin.Forms;
+using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.Fire
 {
+    /// <summary>
+    /// XAML compilation validates markup at build time and skips runtime XAML parsing.
+    /// </summary>
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Resources_Fire : ResourceDictionary
     {
@@ -13,6 +17,12 @@ namespace EmergencyApp.Fire
         {
             // Loads the XAML resources; without it the dictionary stays empty.
             InitializeComponent();
+            ((IDataTemplate)this["RaceSection"]).LoadTemplate = new u { parentValues = new object[] { this["RaceSection"], this } }.LoadDataTemplate;
+            ((IDataTemplate)this["EvacuateSection"]).LoadTemplate = new EvacuateTemplate { parentValues = new object[] { this["EvacuateSection"], this } }.LoadDataTemplate;
+            ((IDataTemplate)this["FireExtingusherSection"]).LoadTemplate = new FireExtinguisherTemplate { parentValues = new object[] { this["FireExtingusherSection"], this } }.LoadDataTemplate;
+            ((IDataTemplate)this["PullAimSqueezwSweepSection"]).LoadTemplate = new x().LoadDataTemplate;
+            ((IDataTemplate)this["RefugeSection"]).LoadTemplate = CreateAreaOfRefugeSection;
+            ((IDataTemplate)this["FireOutsideSection"]).LoadTemplate = LoadFireTemplate;
         }
     }
 }
