@@ -19,6 +19,8 @@ namespace EmergencyApp.Tests
         {
             // The Android stand-in prints the activities it starts to the console.
             System.Console.SetOut(output);
+            // The device's defaults: location on and allowed, no position fix.
+            Host.SetLocation(true, true, null);
             Host = new Host(idiom, output, orientation);
             Host.Start();
         }
