@@ -43,11 +43,10 @@ namespace EmergencyApp
             mgDeviceList.CellValueChanged += this.CellValue_Changed;
             mgDeviceList.CellMouseUp += myDataGrid_OnCellMouseUp;
             owner = this;
-            // The scan is not awaited. When nothing was saved, CheckEmergencyStatus runs over the
-            // list as it stands now, which is empty until the scan replaces it, so it queries
-            // nothing.
+            // When nothing was saved the list is empty here, so the devices are asked for their
+            // state once the scan has listed them.
             if (!LoadDevices())
-                SearchForDevices();
+                SearchForDevices().ContinueWith(scan => CheckEmergencyStatus(), TaskScheduler.FromCurrentSynchronizationContext());
             CheckEmergencyStatus();
             mlStopAlert.Enabled = true;
             mlSendEmergencyAll.Enabled = true;
@@ -120,7 +119,6 @@ namespace EmergencyApp
                                         owner.InvokeIfRequired(function => {
                                             Image img = Resources.alarm_32;
                                             myGrid.Rows.Insert(newDevice.ID, newDevice.Enable, newDevice.Title, newDevice.IpPort, img, null, newDevice.ID);
-                                            myGrid.Rows[newDevice.ID].Cells[0].Value = newDevice.Enable;
                                             myGrid.Refresh();
                                         });
                                 }
@@ -374,7 +372,13 @@ namespace EmergencyApp
 
         private void mlHelp_Click(object sender, EventArgs e)
         {
-            Process.Start("http://update.example/u/emergency");
+            string url = "http://update.example/u/emergency";
+            // Mono's shell-execute opens no address on Linux (it throws), so there the address
+            // goes to the desktop's opener, xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", url);
+            else
+                Process.Start(url);
         }
     }
 }
