@@ -58,6 +58,17 @@ namespace EmergencyApp.Tests
             });
         }
 
+        /// <summary>Opens the window, clicks Rescan and waits until the scan is over.</summary>
+        private static async Task<DataGridView> Rescan()
+        {
+            var app = new MainApp();
+            DataGridView grid = await Open(app);
+            var rescan = Field<Button>(app, "mlRescan");
+            rescan.PerformClick();
+            await Until(() => rescan.Enabled);
+            return grid;
+        }
+
         [Fact]
         public void A2_rescan_lists_odd_UPCs_each_serial_once_and_keeps_Enable_by_serial()
         {
@@ -65,11 +76,7 @@ namespace EmergencyApp.Tests
             Save(new[] { devices[2] }, false);
             OnUi(async () =>
             {
-                var app = new MainApp();
-                DataGridView grid = await Open(app);
-                var rescan = Field<Button>(app, "mlRescan");
-                rescan.PerformClick();
-                await Until(() => rescan.Enabled);
+                DataGridView grid = await Rescan();
                 Assert.Equal(new[] { "Lab A", "Lab B" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
                 Assert.Equal(new[] { "S1:True", "S3:False" }, Listed.Select(d => d.Serial + ":" + d.Enable));
                 Assert.Equal(new object[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
@@ -84,11 +91,7 @@ namespace EmergencyApp.Tests
             Save(devices, true);
             OnUi(async () =>
             {
-                var app = new MainApp();
-                DataGridView grid = await Open(app);
-                var rescan = Field<Button>(app, "mlRescan");
-                rescan.PerformClick();
-                await Until(() => rescan.Enabled);
+                DataGridView grid = await Rescan();
                 Assert.Equal(0, grid.Rows.Count);
                 Assert.Empty(Listed);
                 Assert.Equal(1, BoxesClosed);

@@ -24,9 +24,12 @@ namespace EmergencyApp.Tests
     {
         protected static readonly string DevicesXml = Path.Combine(Path.GetDirectoryName(typeof(MainApp).Assembly.Location), "Devices.xml");
         private readonly byte[] savedXml = File.Exists(DevicesXml) ? File.ReadAllBytes(DevicesXml) : null;
+
         protected UiTest()
         {
             File.Delete(DevicesXml);
+            // Until Serve points it at stand-in devices, a search goes to a loopback port where nothing listens.
+            Environment.SetEnvironmentVariable("SSDP_SEARCH_ADDRESS", "127.0.0.1:9");
         }
 
         public void Dispose()
