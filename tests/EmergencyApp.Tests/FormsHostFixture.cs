@@ -2,10 +2,6 @@ using System.IO;
 using FormsHost;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
-using Xunit;
-
-// Xamarin.Forms and the Notificator keep static state: the tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace EmergencyApp.Tests
 {
