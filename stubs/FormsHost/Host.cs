@@ -46,7 +46,6 @@ namespace FormsHost
         public void Start()
         {
             App = new EmergencyApp.App();
-            Application.Current = App;
             Settle();
         }
 
