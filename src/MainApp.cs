@@ -29,6 +29,11 @@ namespace EmergencyApp
         private static List<TDevice> DeviceList = new List<TDevice>();
         private static MetroForm owner = null;
         private static MetroFramework.Controls.MetroGrid myGrid;
+        /// <summary>
+        /// Device requests under way. Rescan stays disabled until they are all done, since a scan
+        /// replaces the list and the grid rows that they index.
+        /// </summary>
+        private int commandsRunning;
         public MainApp()
         {
             InitializeComponent();
@@ -170,19 +175,21 @@ namespace EmergencyApp
         }
         private async void mlRescan_Click(object sender, EventArgs e)
         {
-            // All three links stay disabled while the scan runs, so no alarm command can walk the
-            // list while it is being replaced.
+            // All three links and the grid stay disabled while the scan runs, so no alarm command
+            // can walk the list while it is being replaced.
             mlRescan.Enabled = false;
             mlSendEmergencyAll.Enabled = false;
             mlStopAlert.Enabled = false;
+            mgDeviceList.Enabled = false;
             if (await SearchForDevices())
             {
                 CheckEmergencyStatus();
             }
 
+            mgDeviceList.Enabled = true;
             mlStopAlert.Enabled = true;
             mlSendEmergencyAll.Enabled = true;
-            mlRescan.Enabled = true;
+            mlRescan.Enabled = commandsRunning == 0;
         }
         private void CellValue_Changed(object sender, DataGridViewCellEventArgs e)
         {
@@ -200,6 +207,8 @@ namespace EmergencyApp
             // Column 4 is StartStop.
             if (e.ColumnIndex == myGrid.Columns[4].Index && e.RowIndex != -1)
             {
+                commandsRunning++;
+                mlRescan.Enabled = false;
                 CancellationTokenSource cts = new CancellationTokenSource();
                 // Each request has its own one-second limit. A fresh source is made for the second
                 // call so it gets a full second of its own.
@@ -220,6 +229,7 @@ namespace EmergencyApp
                         myGrid.Rows[e.RowIndex].Cells[3].Value = img;
                     });
                 }
+                mlRescan.Enabled = --commandsRunning == 0;
             }
 
         }
@@ -246,6 +256,8 @@ namespace EmergencyApp
         /// </summary>
         private async void mlSendEmergencyAll_Click(object sender, EventArgs e)
         {
+            commandsRunning++;
+            mlRescan.Enabled = false;
             foreach (TDevice device in DeviceList)
             {
                 if (device.Enable)
@@ -256,7 +268,7 @@ namespace EmergencyApp
                     string token = await Communication.GetToken(this, device.IpPort, cts.Token);
                     cts = new CancellationTokenSource();
                     cts.CancelAfter(1000);
-                    if (await Communication.SetEmergency(this, device.IpPort, 1, token, cts.Token) == 0)
+                    if (!String.IsNullOrEmpty(token) && await Communication.SetEmergency(this, device.IpPort, 1, token, cts.Token) == 0)
                     {
                         DeviceList[device.ID].Status = true;
                         owner.InvokeIfRequired(function =>
@@ -269,6 +281,7 @@ namespace EmergencyApp
                 }
 
             }
+            mlRescan.Enabled = --commandsRunning == 0;
         }
 
         /// <summary>
@@ -276,6 +289,8 @@ namespace EmergencyApp
         /// </summary>
         private async void mlSendStopEmergencyAll_Click(object sender, EventArgs e)
         {
+            commandsRunning++;
+            mlRescan.Enabled = false;
             foreach (TDevice device in DeviceList)
             {
                 if (device.Enable)
@@ -299,6 +314,7 @@ namespace EmergencyApp
                 }
 
             }
+            mlRescan.Enabled = --commandsRunning == 0;
         }
         /// <summary>
         /// Asks every listed device, enabled or not, for its alarm state and updates the Status
@@ -306,6 +322,8 @@ namespace EmergencyApp
         /// </summary>
         private async void CheckEmergencyStatus()
         {
+            commandsRunning++;
+            mlRescan.Enabled = false;
             foreach (TDevice device in DeviceList)
             {
                 CancellationTokenSource cts = new CancellationTokenSource();
@@ -332,6 +350,7 @@ namespace EmergencyApp
                     });
                 }
             }
+            mlRescan.Enabled = --commandsRunning == 0;
         }
         public static void SaveDevices()
         {

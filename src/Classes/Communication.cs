@@ -114,7 +114,8 @@ namespace EmergencyApp.Classes
                         return -1;
                     }
 
-                    foreach (XmlNode x in xmlDoc.SelectSingleNode("jplus").ChildNodes)
+                    // An empty reply or one without a jplus root selects no nodes, so -1 is kept.
+                    foreach (XmlNode x in xmlDoc.SelectNodes("jplus/*"))
                     {
                         if (x.Name == "message")
                         {
@@ -157,9 +158,9 @@ namespace EmergencyApp.Classes
                         return false;
                     }
 
-                    foreach (XmlNode x in xmlDoc.SelectSingleNode("jplus").ChildNodes)
+                    foreach (XmlNode x in xmlDoc.SelectNodes("jplus/*"))
                     {
-                        if (x.Name == "item" && x.Attributes.GetNamedItem("id").Value == "enable")
+                        if (x.Name == "item" && x.Attributes.GetNamedItem("id")?.Value == "enable")
                         {
                             // For example, "1" becomes true and "0" becomes false. Text that is
                             // not an integer makes int.Parse throw.

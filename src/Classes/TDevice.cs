@@ -47,10 +47,13 @@ namespace EmergencyApp.Classes
             {
                 XmlSerializer p = new XmlSerializer(typeof(List<TDevice>));
                 string myExeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                StreamReader ff = new StreamReader(Path.Combine(myExeDir, "Devices.xml"));
-                List<TDevice> s = (List<TDevice>)p.Deserialize(ff);
-                ff.Close();
-                return s;
+                // The reader is closed on every path, so a malformed file does not stay locked.
+                using (StreamReader ff = new StreamReader(Path.Combine(myExeDir, "Devices.xml")))
+                {
+                    List<TDevice> s = (List<TDevice>)p.Deserialize(ff);
+                    ff.Close();
+                    return s;
+                }
             }
             catch (Exception e)
             {

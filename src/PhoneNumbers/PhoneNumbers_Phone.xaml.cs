@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Android.Content;
 using Android.Locations;
 using Plugin.Geolocator.Abstractions;
@@ -16,16 +17,16 @@ namespace EmergencyApp.PhoneNumbers
         public PhoneNumbers_Phone()
         {
             InitializeComponent();
+            // Attaches the picker handler that shows only the chosen campus, once for the page's
+            // life. Picker items are compared as exact strings, so campus names must match the
+            // XAML array entries letter for letter.
+            LocationPickerSelectedIndexChange();
         }
 
         protected override void OnAppearing()
         {
             base.OnAppearing();
             LocationAlert();
-            // Attaches the picker handler that shows only the chosen campus. Picker items are
-            // compared as exact strings, so campus names must match the XAML array entries letter
-            // for letter.
-            LocationPickerSelectedIndexChange();
 
         }
         protected override bool OnBackButtonPressed()
@@ -69,8 +70,7 @@ namespace EmergencyApp.PhoneNumbers
         }
 
         /// <summary>
-        /// This is async void, so OnAppearing does not wait for it. The picker handler is attached
-        /// while these alerts may still be open.
+        /// This is async void, so OnAppearing does not wait for it.
         /// </summary>
         public async void LocationAlert()
         {
@@ -126,11 +126,12 @@ namespace EmergencyApp.PhoneNumbers
                 {
                     try
                     {
-                        var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10000));
+                        var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10));
                         var list = await locator.GetAddressesForPositionAsync(position);
                         // Hides every section before matching so a located campus appears on its
-                        // own.
-                        SetAllSections(false);
+                        // own. With no locality to match, the page keeps the sections it showed.
+                        if (list.Any(address => address.Locality != null))
+                            SetAllSections(false);
 
                         foreach (var address in list)
                         {

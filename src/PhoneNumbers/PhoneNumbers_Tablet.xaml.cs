@@ -1,5 +1,6 @@
 using Android.Content;
 using System;
+using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Plugin.Geolocator;
@@ -16,13 +17,13 @@ namespace EmergencyApp.PhoneNumbers
         public PhoneNumbers_Tablet()
         {
             InitializeComponent();
+            this.LocationPickerSelectedIndexChange();
         }
 
         protected override void OnAppearing()
         {
             base.OnAppearing();
             this.LocationAlert();
-            this.LocationPickerSelectedIndexChange();
         }
 
         protected override bool OnBackButtonPressed()
@@ -35,8 +36,8 @@ namespace EmergencyApp.PhoneNumbers
 
         private void LocationPickerSelectedIndexChange()
         {
-            // This subscribes on every OnAppearing, so each time the page reappears another
-            // identical handler is added and one selection runs the body once per subscription.
+            // The constructor subscribes once, so one selection runs the body once however often
+            // the page appears.
             locationPicker.SelectedIndexChanged += (sender, args) =>
             {
                 this.SetAllStackSections(false);
@@ -77,8 +78,7 @@ namespace EmergencyApp.PhoneNumbers
         }
 
         /// <summary>
-        /// async void means the caller does not wait for the dialogs or the lookup, so OnAppearing
-        /// goes straight on to subscribe the picker handler.
+        /// async void means the caller does not wait for the dialogs or the lookup.
         /// </summary>
         public async void LocationAlert()
         {
@@ -123,18 +123,21 @@ namespace EmergencyApp.PhoneNumbers
             {
                 try
                 {
-                    // 10000.0 seconds is close to 2.8 hours, so a fix that never arrives leaves
-                    // the page waiting with the grid hidden.
-                    var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10000.0));
+                    // Without a fix within 10 seconds the lookup gives up and the page stays as it is.
+                    var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10.0));
                     var address = await locator.GetAddressesForPositionAsync(position, null);
                     // Every section is hidden before the addresses are matched, so only the
-                    // located campus shows, or the grid when no campus matches.
-                    this.SetAllStackSections(false);
-                    this.SetAllGridSections(false);
+                    // located campus shows, or the grid when no campus matches. Addresses without
+                    // a locality are skipped; if none has one, the page keeps what it showed.
+                    if (address.Any(a => a.Locality != null))
+                    {
+                        this.SetAllStackSections(false);
+                        this.SetAllGridSections(false);
+                    }
                     // Each address runs through the chain in turn. A later address with an unknown
                     // locality turns the all-campus grid on without hiding a campus stack shown by
-                    // an earlier one. If the list is empty, every section stays hidden.
-                    foreach (var a in address)
+                    // an earlier one.
+                    foreach (var a in address.Where(a => a.Locality != null))
                     {
                         if (a.Locality.Equals("Abilene"))
                         {

@@ -2,7 +2,8 @@
 // geocoding, with only the members the pages call. What the device answers (location hardware
 // present, location switched on, its position; null = no fix) is GeolocatorSettings, set by the
 // host stand-in or a test. Reverse geocoding gives the locality of the nearest place in a small
-// table of places, or no address when none lies within MaxDistanceKm.
+// table of places, or, when none lies within MaxDistanceKm, one address without a locality (open
+// country).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -61,7 +62,7 @@ namespace Plugin.Geolocator
             var nearest = Places.OrderBy(p => DistanceKm(position, p.Latitude, p.Longitude)).First();
             IEnumerable<Address> addresses = DistanceKm(position, nearest.Latitude, nearest.Longitude) <= MaxDistanceKm
                 ? new[] { new Address { Locality = nearest.Locality } }
-                : new Address[0];
+                : new[] { new Address() };
             return Task.FromResult(addresses);
         }
 

@@ -39,9 +39,13 @@ namespace EmergencyApp.Tests
             Save(devices, true, false);
             OnUi(async () =>
             {
-                DataGridView grid = await Open(new MainApp());
+                var app = new MainApp();
+                var rescan = Field<Button>(app, "mlRescan");
+                Assert.False(rescan.Enabled);
+                DataGridView grid = await Open(app);
                 Assert.Equal(new[] { "Lab A", "Lab B" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
                 Assert.Equal(new[] { false, true }, new[] { ShowsAlert(grid, 0), ShowsAlert(grid, 1) });
+                await Until(() => rescan.Enabled);
             });
         }
 
@@ -65,7 +69,9 @@ namespace EmergencyApp.Tests
             DataGridView grid = await Open(app);
             var rescan = Field<Button>(app, "mlRescan");
             rescan.PerformClick();
+            Assert.False(grid.Enabled);
             await Until(() => rescan.Enabled);
+            Assert.True(grid.Enabled);
             return grid;
         }
 
@@ -117,9 +123,13 @@ namespace EmergencyApp.Tests
             Save(devices, true, true);
             OnUi(async () =>
             {
-                DataGridView grid = await Open(new MainApp());
+                var app = new MainApp();
+                DataGridView grid = await Open(app);
+                var rescan = Field<Button>(app, "mlRescan");
+                await Until(() => rescan.Enabled);
                 MethodInfo cellClick = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
                 cellClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, 1) });
+                Assert.False(rescan.Enabled);
                 await Until(() => ShowsAlert(grid, 1));
                 Assert.Equal(new[] { false, true }, devices.Select(d => d.Alarm));
                 cellClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, 1) });
@@ -139,8 +149,12 @@ namespace EmergencyApp.Tests
             {
                 var app = new MainApp();
                 DataGridView grid = await Open(app);
+                var rescan = Field<Button>(app, "mlRescan");
+                await Until(() => rescan.Enabled);
                 Field<Button>(app, link).PerformClick();
+                Assert.False(rescan.Enabled);
                 await Until(() => ShowsAlert(grid, 2) == on);
+                await Until(() => rescan.Enabled);
                 Assert.Equal(new[] { on, !on, on }, devices.Select(d => d.Alarm));
                 Assert.Equal(new[] { on, !on, on }, Enumerable.Range(0, 3).Select(row => ShowsAlert(grid, row)));
             });

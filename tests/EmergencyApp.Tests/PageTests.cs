@@ -103,6 +103,19 @@ namespace EmergencyApp.Tests
             Assert.Equal(new[] { "LUBBOCK" }, Campuses.Where(c => shown.Contains("  " + c + "\n")));
         }
 
+        [Theory]
+        [InlineData(TargetIdiom.Phone)]
+        [InlineData(TargetIdiom.Tablet)]
+        public void PositionOutsideAnyTownShowsEveryCampus(TargetIdiom idiom)
+        {
+            var run = new AppRun(idiom);
+            Host.SetLocation(true, true, "40.0,-105.5");
+
+            string shown = run.Do("tap Phone Numbers").Replace("\r", "");
+
+            Assert.Equal(Campuses, Campuses.Where(c => shown.Contains("  " + c + "\n")));
+        }
+
         [Fact]
         public void GpsOffAsksToTurnItOnAndOkOpensTheSettings()
         {

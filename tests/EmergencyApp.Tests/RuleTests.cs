@@ -71,6 +71,22 @@ namespace EmergencyApp.Tests
             Assert.Equal(new object[] { 0, "Lab A", "http://127.0.0.1:1/", "S1", false, true }, new object[] { read.ID, read.Title, read.IpPort, read.Serial, read.Enable, read.Status });
             File.WriteAllText(DevicesXml, "<ArrayOfTDevice><TDevice>");
             Assert.Empty(TDevice.LoadFromXMLString());
+            // The malformed file is released, so the list can be saved again.
+            TDevice.SaveToXML(new List<TDevice> { read });
+            Assert.Equal("S1", TDevice.LoadFromXMLString().Single().Serial);
+        }
+
+        [Fact]
+        public void Replies_without_the_expected_XML_give_the_failure_value()
+        {
+            string empty = AnswerOnce(""), noRoot = AnswerOnce("<other/>"), noId = AnswerOnce("<jplus><item><v>1</v></item></jplus>");
+            OnUi(async () =>
+            {
+                Assert.Equal(-1, await Communication.SetEmergency(null, empty, 1, "token", CancellationToken.None));
+                Assert.False(await Communication.GetEmergencyStatus(null, noRoot, "token", CancellationToken.None));
+                Assert.False(await Communication.GetEmergencyStatus(null, noId, "token", CancellationToken.None));
+                Assert.Equal(0, BoxesClosed);
+            });
         }
     }
 }
