@@ -81,7 +81,7 @@ namespace EmergencyApp {
             }
         }
 
-        private sealed partial class SecondTemplate {
+        private sealed partial class SpecialConsiderationTemplate {
             internal object[] parentValues;
             internal App root;
 

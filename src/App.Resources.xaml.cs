@@ -166,7 +166,7 @@ namespace EmergencyApp
 			resources.Add ("FrameControl", frameControl);
 
 			var specialConsiderationSection = new ControlTemplate ();
-			var specialConsiderationLoader = new SecondTemplate ();
+			var specialConsiderationLoader = new SpecialConsiderationTemplate ();
 			specialConsiderationLoader.parentValues = new object[] { specialConsiderationSection, resources, this };
 			specialConsiderationLoader.root = this;
 			((IDataTemplate)specialConsiderationSection).LoadTemplate = specialConsiderationLoader.LoadDataTemplate;

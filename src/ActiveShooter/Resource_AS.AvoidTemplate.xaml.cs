@@ -5,7 +5,7 @@ using Xamarin.Forms.Xaml;
 namespace EmergencyApp.ActiveShooter
 {
 	public partial class Resource_AS : ResourceDictionary {
-		private sealed partial class ad {
+		private sealed partial class AvoidTemplateLoader {
 			internal object[] parentValues;
 			internal Resource_AS root;
 

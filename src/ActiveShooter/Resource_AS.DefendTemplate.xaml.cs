@@ -5,7 +5,7 @@ namespace EmergencyApp.ActiveShooter
 {
     public partial class Resource_AS : ResourceDictionary
     {
-        private sealed partial class af
+        private sealed partial class DefendTemplateLoader
         {
             internal object[] parentValues;
             internal Resource_AS root;

@@ -7,7 +7,7 @@ using Xamarin.Forms.Xaml;
 
 namespace EmergencyApp.ActiveShooter {
 	public partial class Resource_AS : global::Xamarin.Forms.ResourceDictionary {
-		private sealed partial class ag : global::System.Object {
+		private sealed partial class LockdownTemplateLoader {
 			internal object[] parentValues;
 			internal Resource_AS root;
 
@@ -83,7 +83,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_1_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
 							// Types are resolved against the assembly that contains ag, so the
 							// "local" prefix only finds types in this assembly.
-							__service_1.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_1_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_1.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_1_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						// The line and column are used only to point error messages at the markup.
 						// They have no effect on layout.
 						__service_1.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(219, 22)));
@@ -101,7 +101,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_2_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_2_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_2_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_2.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_2_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_2.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_2_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_2.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(220, 22)));
 						__global__Xamarin_Forms_BoxView_0.Style = (Style)(__parameter_2).ProvideValue(__service_2);
 					// The divider is added first, so it always sits above the header.
@@ -120,7 +120,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_3_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_3_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_3_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_3.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_3_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_3.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_3_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_3.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(221, 45)));
 						__global__Xamarin_Forms_Label_4.Style = (Style)(__parameter_3).ProvideValue(__service_3);
 					__global__Xamarin_Forms_StackLayout_65.Children.Add(__global__Xamarin_Forms_Label_4);
@@ -135,7 +135,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_4_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_4_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_4_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_4.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_4_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_4.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_4_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_4.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(222, 67)));
 						__global__Xamarin_Forms_Label_6.Style = (Style)(__parameter_4).ProvideValue(__service_4);
 					__global__Xamarin_Forms_StackLayout_65.Children.Add(__global__Xamarin_Forms_Label_6);
@@ -152,7 +152,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_5_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_5_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_5_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_5.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_5_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_5.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_5_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_5.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(223, 26)));
 						__global__Xamarin_Forms_StackLayout_12.Style = (Style)(__parameter_5).ProvideValue(__service_5);
 					// The bullet is added before the text, so it renders first in the row.
@@ -168,7 +168,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_6_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_6_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_6_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_6.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_6_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_6.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_6_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_6.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(224, 33)));
 						__global__Xamarin_Forms_Label_9.Style = (Style)(__parameter_6).ProvideValue(__service_6);
 					// A child is styled before it is added to its row, and a row is filled before
@@ -186,7 +186,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_7_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_7_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_7_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_7.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_7_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_7.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_7_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_7.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(225, 78)));
 						__global__Xamarin_Forms_Label_11.Style = (Style)(__parameter_7).ProvideValue(__service_7);
 						__global__Xamarin_Forms_StackLayout_12.Children.Add(__global__Xamarin_Forms_Label_11);
@@ -201,7 +201,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_8_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_8_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_8_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_8.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_8_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_8.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_8_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_8.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(227, 26)));
 						__global__Xamarin_Forms_StackLayout_24.Style = (Style)(__parameter_8).ProvideValue(__service_8);
 					__global__Xamarin_Forms_Label_21.SetValue(Xamarin.Forms.Label.TextProperty, "•");
@@ -215,7 +215,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_9_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_9_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_9_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_9.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_9_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_9.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_9_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_9.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(228, 33)));
 						__global__Xamarin_Forms_Label_21.Style = (Style)(__parameter_9).ProvideValue(__service_9);
 					__global__Xamarin_Forms_StackLayout_24.Children.Add(__global__Xamarin_Forms_Label_21);
@@ -230,7 +230,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_10_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_10_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_10_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_10.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_10_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_10.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_10_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_10.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(229, 133)));
 						__global__Xamarin_Forms_Label_23.Style = (Style)(__parameter_10).ProvideValue(__service_10);
 						__global__Xamarin_Forms_StackLayout_24.Children.Add(__global__Xamarin_Forms_Label_23);
@@ -245,7 +245,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_11_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_11_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_11_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_11.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_11_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_11.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_11_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_11.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(231, 26)));
 						__global__Xamarin_Forms_StackLayout_36.Style = (Style)(__parameter_11).ProvideValue(__service_11);
 					__global__Xamarin_Forms_Label_33.SetValue(Xamarin.Forms.Label.TextProperty, "•");
@@ -259,7 +259,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_12_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_12_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_12_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_12.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_12_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_12.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_12_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_12.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(232, 33)));
 						__global__Xamarin_Forms_Label_33.Style = (Style)(__parameter_12).ProvideValue(__service_12);
 					__global__Xamarin_Forms_StackLayout_36.Children.Add(__global__Xamarin_Forms_Label_33);
@@ -274,7 +274,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_13_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_13_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_13_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_13.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_13_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_13.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_13_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_13.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(233, 76)));
 						__global__Xamarin_Forms_Label_35.Style = (Style)(__parameter_13).ProvideValue(__service_13);
 						// This local FontFamily takes precedence over the font from
@@ -300,7 +300,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_14_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_14_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_14_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_14.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_14_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_14.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_14_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_14.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(235, 86)));
 						__global__Xamarin_Forms_Label_38.Style = (Style)(__parameter_14).ProvideValue(__service_14);
 					__global__Xamarin_Forms_StackLayout_65.Children.Add(__global__Xamarin_Forms_Label_38);
@@ -314,7 +314,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_15_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_15_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_15_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_15.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_15_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_15.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_15_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_15.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(236, 26)));
 						__global__Xamarin_Forms_StackLayout_44.Style = (Style)(__parameter_15).ProvideValue(__service_15);
 					__global__Xamarin_Forms_Label_41.SetValue(Xamarin.Forms.Label.TextProperty, "•");
@@ -328,7 +328,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_16_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_16_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_16_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_16.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_16_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_16.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_16_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_16.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(237, 33)));
 						__global__Xamarin_Forms_Label_41.Style = (Style)(__parameter_16).ProvideValue(__service_16);
 					__global__Xamarin_Forms_StackLayout_44.Children.Add(__global__Xamarin_Forms_Label_41);
@@ -343,7 +343,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_17_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_17_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_17_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_17.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_17_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_17.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_17_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_17.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(238, 69)));
 						__global__Xamarin_Forms_Label_43.Style = (Style)(__parameter_17).ProvideValue(__service_17);
 						__global__Xamarin_Forms_StackLayout_44.Children.Add(__global__Xamarin_Forms_Label_43);
@@ -358,7 +358,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_18_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_18_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_18_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_18.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_18_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_18.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_18_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_18.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(240, 26)));
 						__global__Xamarin_Forms_StackLayout_56.Style = (Style)(__parameter_18).ProvideValue(__service_18);
 					__global__Xamarin_Forms_Label_53.SetValue(Xamarin.Forms.Label.TextProperty, "•");
@@ -372,7 +372,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_19_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_19_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_19_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_19.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_19_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_19.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_19_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_19.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(241, 33)));
 						__global__Xamarin_Forms_Label_53.Style = (Style)(__parameter_19).ProvideValue(__service_19);
 					__global__Xamarin_Forms_StackLayout_56.Children.Add(__global__Xamarin_Forms_Label_53);
@@ -387,7 +387,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_20_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_20_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_20_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_20.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_20_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_20.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_20_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_20.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(242, 91)));
 						__global__Xamarin_Forms_Label_55.Style = (Style)(__parameter_20).ProvideValue(__service_20);
 						__global__Xamarin_Forms_StackLayout_56.Children.Add(__global__Xamarin_Forms_Label_55);
@@ -402,7 +402,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_21_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_21_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_21_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_21.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_21_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_21.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_21_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_21.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(244, 26)));
 						__global__Xamarin_Forms_StackLayout_64.Style = (Style)(__parameter_21).ProvideValue(__service_21);
 					__global__Xamarin_Forms_Label_61.SetValue(Xamarin.Forms.Label.TextProperty, "•");
@@ -416,7 +416,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_22_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_22_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_22_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_22.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_22_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_22.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_22_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_22.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(245, 33)));
 						__global__Xamarin_Forms_Label_61.Style = (Style)(__parameter_22).ProvideValue(__service_22);
 					__global__Xamarin_Forms_StackLayout_64.Children.Add(__global__Xamarin_Forms_Label_61);
@@ -433,7 +433,7 @@ namespace EmergencyApp.ActiveShooter {
 							__service_23_service_XamlTypeResolver.Add ("", "http://xamarin.com/schemas/2014/forms");
 							__service_23_service_XamlTypeResolver.Add ("x", "http://schemas.microsoft.com/winfx/2009/xaml");
 							__service_23_service_XamlTypeResolver.Add ("local", "clr-namespace:EmergencyApp");
-							__service_23.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_23_service_XamlTypeResolver, typeof(ag).GetTypeInfo().Assembly));
+							__service_23.Add (typeof(global::Xamarin.Forms.Xaml.IXamlTypeResolver), new Xamarin.Forms.Xaml.Internals.XamlTypeResolver (__service_23_service_XamlTypeResolver, typeof(LockdownTemplateLoader).GetTypeInfo().Assembly));
 						__service_23.Add (typeof(global::Xamarin.Forms.Xaml.IXmlLineInfoProvider), new Xamarin.Forms.Xaml.Internals.XmlLineInfoProvider (new Xamarin.Forms.Xaml.XmlLineInfo(246, 153)));
 						__global__Xamarin_Forms_Label_63.Style = (Style)(__parameter_23).ProvideValue(__service_23);
 						__global__Xamarin_Forms_StackLayout_64.Children.Add(__global__Xamarin_Forms_Label_63);

@@ -17,10 +17,10 @@ namespace EmergencyApp.ActiveShooter
             ((IDataTemplate)this["NowTemplate"]).LoadTemplate = CreateNowStackLayoutTemplate().CreateContent;
             ((IDataTemplate)this["DuringTemplate"]).LoadTemplate = LoadDuringTemplate;
             ((IDataTemplate)this["AfterTemplate"]).LoadTemplate = new AfterTemplateLoader { parentValues = new object[] { this["AfterTemplate"], this }, root = this }.LoadDataTemplate;
-            ((IDataTemplate)this["AvoidTemplate"]).LoadTemplate = new ad { parentValues = new object[] { this["AvoidTemplate"], this }, root = this }.LoadDataTemplate;
+            ((IDataTemplate)this["AvoidTemplate"]).LoadTemplate = new AvoidTemplateLoader { parentValues = new object[] { this["AvoidTemplate"], this }, root = this }.LoadDataTemplate;
             ((IDataTemplate)this["DenyTemplate"]).LoadTemplate = LoadDenyTemplate;
-            ((IDataTemplate)this["DefendTemplate"]).LoadTemplate = new af { parentValues = new object[] { this["DefendTemplate"], this }, root = this }.LoadDataTemplate;
-            ((IDataTemplate)this["LockdownTemplate"]).LoadTemplate = new ag { parentValues = new object[] { this["LockdownTemplate"], this }, root = this }.LoadDataTemplate;
+            ((IDataTemplate)this["DefendTemplate"]).LoadTemplate = new DefendTemplateLoader { parentValues = new object[] { this["DefendTemplate"], this }, root = this }.LoadDataTemplate;
+            ((IDataTemplate)this["LockdownTemplate"]).LoadTemplate = new LockdownTemplateLoader { parentValues = new object[] { this["LockdownTemplate"], this }, root = this }.LoadDataTemplate;
         }
     }
 }

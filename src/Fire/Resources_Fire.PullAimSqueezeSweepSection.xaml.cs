@@ -4,7 +4,7 @@ namespace EmergencyApp.Fire
 {
 	public partial class Resources_Fire
 	{
-		private sealed partial class x
+		private sealed partial class PullAimSqueezeSweepTemplate
 		{
 			internal object LoadDataTemplate()
 			{

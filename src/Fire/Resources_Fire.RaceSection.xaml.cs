@@ -6,7 +6,7 @@ namespace EmergencyApp.Fire
 {
     public partial class Resources_Fire : ResourceDictionary
     {
-        private sealed partial class u
+        private sealed partial class RaceTemplate
         {
             internal object[] parentValues;
 

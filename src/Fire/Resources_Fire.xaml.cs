@@ -17,10 +17,10 @@ namespace EmergencyApp.Fire
         {
             // Loads the XAML resources; without it the dictionary stays empty.
             InitializeComponent();
-            ((IDataTemplate)this["RaceSection"]).LoadTemplate = new u { parentValues = new object[] { this["RaceSection"], this } }.LoadDataTemplate;
+            ((IDataTemplate)this["RaceSection"]).LoadTemplate = new RaceTemplate { parentValues = new object[] { this["RaceSection"], this } }.LoadDataTemplate;
             ((IDataTemplate)this["EvacuateSection"]).LoadTemplate = new EvacuateTemplate { parentValues = new object[] { this["EvacuateSection"], this } }.LoadDataTemplate;
             ((IDataTemplate)this["FireExtingusherSection"]).LoadTemplate = new FireExtinguisherTemplate { parentValues = new object[] { this["FireExtingusherSection"], this } }.LoadDataTemplate;
-            ((IDataTemplate)this["PullAimSqueezwSweepSection"]).LoadTemplate = new x().LoadDataTemplate;
+            ((IDataTemplate)this["PullAimSqueezwSweepSection"]).LoadTemplate = new PullAimSqueezeSweepTemplate().LoadDataTemplate;
             ((IDataTemplate)this["RefugeSection"]).LoadTemplate = CreateAreaOfRefugeSection;
             ((IDataTemplate)this["FireOutsideSection"]).LoadTemplate = LoadFireTemplate;
         }

@@ -5,7 +5,7 @@ namespace EmergencyApp.PhoneNumbers
 {
     public partial class Resources_Phone_Numbers : ResourceDictionary
     {
-        private sealed partial class s
+        private sealed partial class LubbockTemplate
         {
             internal object[] parentValues;
             internal Resources_Phone_Numbers root;

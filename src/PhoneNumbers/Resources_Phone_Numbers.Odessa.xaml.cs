@@ -7,7 +7,7 @@ using Xamarin.Forms.Xaml.Internals;
 
 namespace EmergencyApp.PhoneNumbers {
     public partial class Resources_Phone_Numbers : ResourceDictionary {
-        private sealed partial class t {
+        private sealed partial class OdessaTemplate {
             internal object[] parentValues;
             internal Resources_Phone_Numbers root;
 
@@ -113,7 +113,7 @@ namespace EmergencyApp.PhoneNumbers {
                 namespaceResolver.Add("", "http://xamarin.com/schemas/2014/forms");
                 namespaceResolver.Add("x", "http://schemas.microsoft.com/winfx/2009/xaml");
                 // Types are resolved against the assembly that contains this class.
-                serviceProvider.Add(typeof(IXamlTypeResolver), new XamlTypeResolver(namespaceResolver, typeof(t).GetTypeInfo().Assembly));
+                serviceProvider.Add(typeof(IXamlTypeResolver), new XamlTypeResolver(namespaceResolver, typeof(OdessaTemplate).GetTypeInfo().Assembly));
                 serviceProvider.Add(typeof(IXmlLineInfoProvider), new XmlLineInfoProvider(new XmlLineInfo(line, column)));
                 return (Style)extension.ProvideValue(serviceProvider);
             }

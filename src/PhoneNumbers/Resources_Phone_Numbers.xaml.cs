@@ -277,12 +277,12 @@ namespace EmergencyApp.PhoneNumbers
             midlandLoader.parentValues = new object[] { midlandPhNos, this };
             Add("MidlandPhNos", midlandPhNos);
 
-            var lubbockLoader = new s { root = this };
+            var lubbockLoader = new LubbockTemplate { root = this };
             var lubbockPhNos = new ControlTemplate(lubbockLoader.LoadDataTemplate);
             lubbockLoader.parentValues = new object[] { lubbockPhNos, this };
             Add("LubbockPhNos", lubbockPhNos);
 
-            var odessaLoader = new t { root = this };
+            var odessaLoader = new OdessaTemplate { root = this };
             var odessaPhNos = new ControlTemplate(odessaLoader.LoadDataTemplate);
             odessaLoader.parentValues = new object[] { odessaPhNos, this };
             Add("OdessaPhNos", odessaPhNos);
