@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 
@@ -18,6 +19,7 @@ namespace AlarmDevice
         public const string SearchTarget = "urn:bratelin-com:device:garmeno:1";
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         private readonly object gate = new object();
+        private readonly ManualResetEventSlim answering = new ManualResetEventSlim(true);
         private string token;
         private bool alarm;
 
@@ -51,6 +53,13 @@ namespace AlarmDevice
             }
         }
 
+        /// <summary>While false, the device reads requests but holds back its answers, as a slow device does.</summary>
+        public bool Answering
+        {
+            get { return answering.IsSet; }
+            set { if (value) answering.Set(); else answering.Reset(); }
+        }
+
         private async Task Serve()
         {
             while (true)
@@ -69,6 +78,7 @@ namespace AlarmDevice
                 var reader = new StreamReader(stream, Encoding.ASCII);
                 string[] requestLine = (reader.ReadLine() ?? "").Split(' ');
                 while (!String.IsNullOrEmpty(reader.ReadLine())) { }
+                answering.Wait();
                 string body = requestLine.Length > 1 ? Respond(new Uri(new Uri(BaseAddress), requestLine[1])) : null;
                 byte[] content = Encoding.UTF8.GetBytes(body ?? "");
                 string head = "HTTP/1.1 " + (body == null ? "404 Not Found" : "200 OK") + "\r\nContent-Type: text/xml\r\n" +

@@ -31,6 +31,13 @@ namespace EmergencyApp.Tests
             return grid;
         }
 
+        /// <summary>Holds back or lets go the devices' answers, so that requests stay under way while a test looks.</summary>
+        private static void Hold(Device[] devices, bool hold)
+        {
+            foreach (Device device in devices)
+                device.Answering = !hold;
+        }
+
         [Fact]
         public void A1_start_with_saved_devices_asks_each_for_its_state()
         {
@@ -39,9 +46,11 @@ namespace EmergencyApp.Tests
             Save(devices, true, false);
             OnUi(async () =>
             {
+                Hold(devices, true);
                 var app = new MainApp();
                 var rescan = Field<Button>(app, "mlRescan");
                 Assert.False(rescan.Enabled);
+                Hold(devices, false);
                 DataGridView grid = await Open(app);
                 Assert.Equal(new[] { "Lab A", "Lab B" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
                 Assert.Equal(new[] { false, true }, new[] { ShowsAlert(grid, 0), ShowsAlert(grid, 1) });
@@ -128,8 +137,10 @@ namespace EmergencyApp.Tests
                 var rescan = Field<Button>(app, "mlRescan");
                 await Until(() => rescan.Enabled);
                 MethodInfo cellClick = typeof(DataGridView).GetMethod("OnCellClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Hold(devices, true);
                 cellClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, 1) });
                 Assert.False(rescan.Enabled);
+                Hold(devices, false);
                 await Until(() => ShowsAlert(grid, 1));
                 Assert.Equal(new[] { false, true }, devices.Select(d => d.Alarm));
                 cellClick.Invoke(grid, new object[] { new DataGridViewCellEventArgs(4, 1) });
@@ -151,8 +162,10 @@ namespace EmergencyApp.Tests
                 DataGridView grid = await Open(app);
                 var rescan = Field<Button>(app, "mlRescan");
                 await Until(() => rescan.Enabled);
+                Hold(devices, true);
                 Field<Button>(app, link).PerformClick();
                 Assert.False(rescan.Enabled);
+                Hold(devices, false);
                 await Until(() => ShowsAlert(grid, 2) == on);
                 await Until(() => rescan.Enabled);
                 Assert.Equal(new[] { on, !on, on }, devices.Select(d => d.Alarm));
