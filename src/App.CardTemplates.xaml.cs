@@ -36,13 +36,13 @@ namespace EmergencyApp {
                     // The element array runs from the target outward (image, stack, frame, content
                     // view); the two numbers are the line and column reported in errors raised by
                     // the extension.
-                    bindObj0.Source = (ImageSource) ((IMarkupExtension) instance).ProvideValue (CreateServiceProvider (new object[] { bindObj0, stack3_2, bindObj2, bindObj3 }, Image.SourceProperty, nameScope, 358, 40));
+                    bindObj0.Source = (ImageSource) instance.ProvideValue (CreateServiceProvider (new object[] { bindObj0, stack3_2, bindObj2, bindObj3 }, Image.SourceProperty, nameScope, 358, 40));
                 }
                 {
                     // Throws at load if no resource with key "ImageSize" is reachable from this
                     // element or the application.
                     var instance = new StaticResourceExtension {Key="ImageSize"};
-                    ((VisualElement)bindObj0).Style = (Xamarin.Forms.Style) ((IMarkupExtension) instance).ProvideValue (CreateServiceProvider (new object[] { bindObj0, stack3_2, bindObj2, bindObj3 }, VisualElement.StyleProperty, nameScope, 358, 114));
+                    bindObj0.Style = (Xamarin.Forms.Style) instance.ProvideValue (CreateServiceProvider (new object[] { bindObj0, stack3_2, bindObj2, bindObj3 }, VisualElement.StyleProperty, nameScope, 358, 114));
                 }
                 stack3_2.Children.Add (bindObj0);
                 bindObj1.SetValue (Label.TextProperty, "CALL 911 WHEN IT IS SAFE TO DO SO");

@@ -74,7 +74,7 @@ namespace EmergencyApp.ActiveShooter {
 				var target = new SimpleValueTargetProvider(parents, property, nameScope);
 				serviceProvider.Add(typeof(IProvideValueTarget), target);
 				serviceProvider.Add(typeof(IReferenceProvider), target);
-				return ((IMarkupExtension)new StaticResourceExtension { Key = key }).ProvideValue(serviceProvider);
+				return new StaticResourceExtension { Key = key }.ProvideValue(serviceProvider);
 			}
 		}
 	}

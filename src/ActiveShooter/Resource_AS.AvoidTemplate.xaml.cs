@@ -44,7 +44,7 @@ namespace EmergencyApp.ActiveShooter
 				imageResource.Source = "EmergencyApp.AppImages.run.png";
 				// ProvideValue is called with no service provider, so it can only use the Source
 				// set above.
-				image.Source = (ImageSource)((IMarkupExtension)imageResource).ProvideValue(null);
+				image.Source = (ImageSource)imageResource.ProvideValue(null);
 				image.Style = FindStyle("ImageSize");
 				section.Children.Add(image);
 

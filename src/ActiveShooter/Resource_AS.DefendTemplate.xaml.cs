@@ -121,12 +121,12 @@ namespace EmergencyApp.ActiveShooter
 
                         new Image
                         {
-                            Source = (ImageSource)((IMarkupExtension)new ImageResourceExtension
+                            Source = (ImageSource)new ImageResourceExtension
                             {
                                 // This is a manifest resource name, so it must match the
                                 // assembly's embedded resource path exactly, including case.
                                 Source = "EmergencyApp.AppImages.fight.png"
-                            }).ProvideValue(null),
+                            }.ProvideValue(null),
                             Style = FindStyle("ImageSize")
                         }
                     }

@@ -38,7 +38,7 @@ namespace EmergencyApp.ActiveShooter
                     // Children are shown in the order they are added, so the order of the Add
                     // calls is the reading order of the card: header, rule, intro, six action
                     // bullets, hiding-place intro, three bullets, image.
-                    __styleSection1.Children.Add((Xamarin.Forms.View)__label1);
+                    __styleSection1.Children.Add(__label1);
                 };
 
                 {
@@ -48,7 +48,7 @@ namespace EmergencyApp.ActiveShooter
                     // size and colour. Without that style it does not appear as a divider.
                     var __viewStyle1 = new Style(typeof(Xamarin.Forms.BoxView)) {BaseResourceKey = "HorizontalLine"};
                     __boxview1.Style = __viewStyle1;
-                    __styleSection1.Children.Add((Xamarin.Forms.View)__boxview1);
+                    __styleSection1.Children.Add(__boxview1);
                 };
                 {
                     var __label2 = new Label();
@@ -59,7 +59,7 @@ namespace EmergencyApp.ActiveShooter
                     };
                     __label2.SetValue(Label.TextProperty, "Deny access to the active shooter by doing the following:");
                     __label2.Style = __labelStyle2;
-                    __styleSection1.Children.Add((Xamarin.Forms.View)__label2);
+                    __styleSection1.Children.Add(__label2);
                 };
                 // Stack layout for bullet and label text
                 {
@@ -291,7 +291,7 @@ namespace EmergencyApp.ActiveShooter
                     // so it lines up with the first intro sentence.
                     __label15.SetValue(Label.TextProperty, "Your hiding place should:");
                     __label15.Style = __labelStyle15;
-                    __styleSection1.Children.Add((Xamarin.Forms.View)__label15);
+                    __styleSection1.Children.Add(__label15);
                 };
 
                 {
@@ -407,13 +407,13 @@ namespace EmergencyApp.ActiveShooter
                     // file name, so renaming or moving hide.png breaks this lookup.
                     var __image1 = new Image
                     {
-                        Source = (ImageSource)((IMarkupExtension)new ImageResourceExtension
+                        Source = (ImageSource)new ImageResourceExtension
                         {
                             // ProvideValue is called with a null service provider. This only works
                             // as long as ImageResourceExtension does not need services from the
                             // provider to resolve the source.
                             Source = "EmergencyApp.AppImages.hide.png"
-                        }).ProvideValue(null)
+                        }.ProvideValue(null)
                     };
 
                     // "ImageSize" sets the image dimensions. Without it the image takes its

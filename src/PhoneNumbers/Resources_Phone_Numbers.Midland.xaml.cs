@@ -97,9 +97,9 @@ namespace EmergencyApp.PhoneNumbers {
 				var serviceProvider = new XamlServiceProvider();
 				serviceProvider.Add(typeof(IProvideValueTarget), valueTarget);
 				serviceProvider.Add(typeof(IReferenceProvider), valueTarget);
-				return (Style)((IMarkupExtension)new StaticResourceExtension() {
+				return (Style)new StaticResourceExtension() {
 					Key = key
-				}).ProvideValue(serviceProvider);
+				}.ProvideValue(serviceProvider);
 			}
 		}
 	}
