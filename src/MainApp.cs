@@ -46,7 +46,7 @@ namespace EmergencyApp
             myGrid = mgDeviceList;
             mgDeviceList.CellClick += this.CellClick_SetEmergency;
             mgDeviceList.CellValueChanged += this.CellValue_Changed;
-            mgDeviceList.CellMouseUp += myDataGrid_OnCellMouseUp;
+            mgDeviceList.CellMouseUp += mgDeviceList_CellMouseUp;
             owner = this;
             // When nothing was saved the list is empty here, so the devices are asked for their
             // state once the scan has listed them.
@@ -237,7 +237,7 @@ namespace EmergencyApp
         /// Committing the checkbox edit on mouse-up raises CellValueChanged right away. Without it,
         /// the change would only be saved once the cell loses focus.
         /// </summary>
-        private void myDataGrid_OnCellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
+        private void mgDeviceList_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex == 0 && e.RowIndex != -1)
             {

@@ -27,7 +27,6 @@ namespace EmergencyApp.Classes
             string Result = "";
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            StringContent queryString = new StringContent("", Encoding.UTF8, "text/html");
 
                 using (var httpClient = new HttpClient())
                 {
@@ -94,7 +93,6 @@ namespace EmergencyApp.Classes
                 "&____user=WELROLOR&____psw=" + psw.ToLower();
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            StringContent queryString = new StringContent("", Encoding.UTF8, "text/html");
 
                 using (var httpClient = new HttpClient())
                 {
@@ -138,7 +136,6 @@ namespace EmergencyApp.Classes
             string URL = IPaddress + "ajax.cgi?cmd=getgrpparam&group=185&____user=WELROLOR&____psw=" + psw.ToLower();
             XmlDocument xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
-            StringContent queryString = new StringContent("", Encoding.UTF8, "text/html");
 
                 using (var httpClient = new HttpClient())
                 {

@@ -25,16 +25,13 @@ namespace EmergencyApp.Classes
         /// </summary>
         public static void SaveToXML(List<TDevice> myDevices)
         {
-            using (StringWriter writer = new StringWriter())
-            {
-                XmlSerializer p = new XmlSerializer(myDevices.GetType());
-                string myExeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-                // File.Create truncates an existing file, so the whole list must be passed each
-                // time.
-                FileStream ff = File.Create(Path.Combine(myExeDir, "Devices.xml"));
-                p.Serialize(ff, myDevices);
-                ff.Close();
-            }
+            XmlSerializer p = new XmlSerializer(myDevices.GetType());
+            string myExeDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            // File.Create truncates an existing file, so the whole list must be passed each
+            // time.
+            FileStream ff = File.Create(Path.Combine(myExeDir, "Devices.xml"));
+            p.Serialize(ff, myDevices);
+            ff.Close();
         }
 
         /// <summary>

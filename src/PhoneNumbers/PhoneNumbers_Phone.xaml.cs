@@ -81,8 +81,8 @@ namespace EmergencyApp.PhoneNumbers
 
             if (!locationManager.IsProviderEnabled(LocationManager.GpsProvider))
             {
-                var result11 = await Application.Current.MainPage.DisplayAlert("Location", "Please Turn On Location", "OK", "CANCEL");
-                if (result11)
+                var answer = await Application.Current.MainPage.DisplayAlert("Location", "Please Turn On Location", "OK", "CANCEL");
+                if (answer)
                 {
                     Context context = global::Android.App.Application.Context;
                     var intent = new Intent(global::Android.Provider.Settings.ActionLocationSourceSettings);

@@ -125,11 +125,11 @@ namespace EmergencyApp.PhoneNumbers
                 {
                     // Without a fix within 10 seconds the lookup gives up and the page stays as it is.
                     var position = await locator.GetPositionAsync(TimeSpan.FromSeconds(10.0));
-                    var address = await locator.GetAddressesForPositionAsync(position, null);
+                    var addresses = await locator.GetAddressesForPositionAsync(position, null);
                     // Every section is hidden before the addresses are matched, so only the
                     // located campus shows, or the grid when no campus matches. Addresses without
                     // a locality are skipped; if none has one, the page keeps what it showed.
-                    if (address.Any(a => a.Locality != null))
+                    if (addresses.Any(a => a.Locality != null))
                     {
                         this.SetAllStackSections(false);
                         this.SetAllGridSections(false);
@@ -137,12 +137,12 @@ namespace EmergencyApp.PhoneNumbers
                     // Each address runs through the chain in turn. A later address with an unknown
                     // locality turns the all-campus grid on without hiding a campus stack shown by
                     // an earlier one.
-                    foreach (var a in address.Where(a => a.Locality != null))
+                    foreach (var a in addresses.Where(a => a.Locality != null))
                     {
                         if (a.Locality.Equals("Abilene"))
                         {
                             // Setting SelectedItem fires the SelectedIndexChanged handler added in
-                            // OnAppearing, which hides all sections and shows the same stack
+                            // the constructor, which hides all sections and shows the same stack
                             // again.
                             locationPicker.SelectedItem = "Abilene";
                             Abilene_Stack.IsVisible = true;
