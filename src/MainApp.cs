@@ -195,17 +195,16 @@ namespace EmergencyApp
         {
             // The count check is needed because the grid gains rows during a scan while DeviceList
             // still holds the old, possibly shorter, list.
-            if (e.ColumnIndex == mgDeviceList.Columns[0].Index && e.RowIndex != -1 && DeviceList.Count > e.RowIndex)
+            if (e.ColumnIndex == Enable.Index && e.RowIndex != -1 && DeviceList.Count > e.RowIndex)
             {
                 // Convert.ToBoolean turns a null cell value into false.
-                DeviceList[e.RowIndex].Enable = Convert.ToBoolean(myGrid.Rows[e.RowIndex].Cells[0].Value);
+                DeviceList[e.RowIndex].Enable = Convert.ToBoolean(myGrid.Rows[e.RowIndex].Cells[Enable.Index].Value);
                 SaveDevices();
             }
         }
         private async void CellClick_SetEmergency(object sender, DataGridViewCellEventArgs e)
         {
-            // Column 4 is StartStop.
-            if (e.ColumnIndex == myGrid.Columns[4].Index && e.RowIndex != -1)
+            if (e.ColumnIndex == StartStop.Index && e.RowIndex != -1)
             {
                 commandsRunning++;
                 mlRescan.Enabled = false;
@@ -223,10 +222,10 @@ namespace EmergencyApp
                     DeviceList[e.RowIndex].Status = !DeviceList[e.RowIndex].Status;
                     owner.InvokeIfRequired(function =>
                     {
-                        myGrid.Rows[e.RowIndex].Cells[4].Value = DeviceList[e.RowIndex].Status ? "Stop" : "Start";
+                        myGrid.Rows[e.RowIndex].Cells[StartStop.Index].Value = DeviceList[e.RowIndex].Status ? "Stop" : "Start";
                         Image img = DeviceList[e.RowIndex].Status ? Resources.alert_32 : Resources.alarm_32;
 
-                        myGrid.Rows[e.RowIndex].Cells[3].Value = img;
+                        myGrid.Rows[e.RowIndex].Cells[Status.Index].Value = img;
                     });
                 }
                 mlRescan.Enabled = --commandsRunning == 0;
@@ -239,7 +238,7 @@ namespace EmergencyApp
         /// </summary>
         private void mgDeviceList_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == 0 && e.RowIndex != -1)
+            if (e.ColumnIndex == Enable.Index && e.RowIndex != -1)
             {
                 mgDeviceList.EndEdit();
             }
@@ -273,9 +272,9 @@ namespace EmergencyApp
                         DeviceList[device.ID].Status = true;
                         owner.InvokeIfRequired(function =>
                         {
-                            myGrid.Rows[device.ID].Cells[4].Value = DeviceList[device.ID].Status ? "Stop" : "Start";
+                            myGrid.Rows[device.ID].Cells[StartStop.Index].Value = DeviceList[device.ID].Status ? "Stop" : "Start";
                             Image img = DeviceList[device.ID].Status ? Resources.alert_32 : Resources.alarm_32;
-                            myGrid.Rows[device.ID].Cells[3].Value = img;
+                            myGrid.Rows[device.ID].Cells[Status.Index].Value = img;
                         });
                     }
                 }
@@ -306,9 +305,9 @@ namespace EmergencyApp
                         DeviceList[device.ID].Status = false;
                         owner.InvokeIfRequired(function =>
                         {
-                            myGrid.Rows[device.ID].Cells[4].Value = DeviceList[device.ID].Status ? "Stop" : "Start";
+                            myGrid.Rows[device.ID].Cells[StartStop.Index].Value = DeviceList[device.ID].Status ? "Stop" : "Start";
                             Image img = DeviceList[device.ID].Status ? Resources.alert_32 : Resources.alarm_32;
-                            myGrid.Rows[device.ID].Cells[3].Value = img;
+                            myGrid.Rows[device.ID].Cells[Status.Index].Value = img;
                         });
                     }
                 }
@@ -344,9 +343,9 @@ namespace EmergencyApp
 
                     owner.InvokeIfRequired(function =>
                     {
-                        myGrid.Rows[device.ID].Cells[4].Value = DeviceList[device.ID].Status ? "Stop" : "Start";
+                        myGrid.Rows[device.ID].Cells[StartStop.Index].Value = DeviceList[device.ID].Status ? "Stop" : "Start";
                         Image img = DeviceList[device.ID].Status ? Resources.alert_32 : Resources.alarm_32;
-                        myGrid.Rows[device.ID].Cells[3].Value = img;
+                        myGrid.Rows[device.ID].Cells[Status.Index].Value = img;
                     });
                 }
             }
