@@ -28,23 +28,23 @@ namespace EmergencyApp.PhoneNumbers
         /// </summary>
         object CreateDallasSection()
         {
-            var __frame = new StackLayout { Style = FindSectionStyle("SectionStylesGrey") };
+            var __section = new StackLayout { Style = FindSectionStyle("SectionStylesGrey") };
             var __label = new Label();
             __label.SetValue(Label.TextProperty, "DALLAS");
             __label.Style = FindSectionStyle("SectionHeader");
-            __frame.Children.Add(__label);
+            __section.Children.Add(__label);
             var __boxView = new BoxView { Style = FindSectionStyle("HorizontalLine") };
-            __frame.Children.Add(__boxView);
+            __section.Children.Add(__boxView);
             var __label1 = new Label();
             __label1.SetValue(Label.TextProperty, "Dallas Southwest");
             __label1.Style = FindSectionStyle("SectionSubLabelBlackFont");
-            __frame.Children.Add(__label1);
+            __section.Children.Add(__label1);
             var __boxView1 = new BoxView { Style = FindSectionStyle("HorizontalLine") };
-            __frame.Children.Add(__boxView1);
+            __section.Children.Add(__boxView1);
             var __label2 = new Label();
             __label2.SetValue(Label.TextProperty, "Dallas Police Department (DPD) Non-Emergency Number");
             __label2.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label2);
+            __section.Children.Add(__label2);
             var __label3 = new Label();
             __label3.SetValue(Label.TextProperty, "\uF2A0  214-744-4444");
             __label3.Style = FindSectionStyle("SectionLabelRedFont");
@@ -56,11 +56,11 @@ namespace EmergencyApp.PhoneNumbers
             // emergency.
             __tap.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label3.GestureRecognizers.Add (__tap);
-            __frame.Children.Add(__label3);
+            __section.Children.Add(__label3);
             var __label4 = new Label();
             __label4.SetValue(Label.TextProperty, "GALNOVIK Safety Services (Abilene)");
             __label4.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label4);
+            __section.Children.Add(__label4);
             var __label5 = new Label();
             __label5.SetValue(Label.TextProperty, "\uF2A0  325-555-0101");
             __label5.Style = FindSectionStyle("SectionLabelRedFont");
@@ -68,11 +68,11 @@ namespace EmergencyApp.PhoneNumbers
             __tap1.Tapped += AbileneSS_Tapped;
             __tap1.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label5.GestureRecognizers.Add (__tap1);
-            __frame.Children.Add(__label5);
+            __section.Children.Add(__label5);
             var __label6 = new Label();
             __label6.SetValue(Label.TextProperty, "GALNOVIK Safety Services (Lubbock)");
             __label6.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label6);
+            __section.Children.Add(__label6);
             var __label7 = new Label();
             __label7.SetValue(Label.TextProperty, "\uF2A0  806-555-0102");
             __label7.Style = FindSectionStyle("SectionLabelRedFont");
@@ -80,11 +80,11 @@ namespace EmergencyApp.PhoneNumbers
             __tap2.Tapped += LubbockSS_Tapped;
             __tap2.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label7.GestureRecognizers.Add (__tap2);
-            __frame.Children.Add(__label7);
+            __section.Children.Add(__label7);
             var __label8 = new Label();
             __label8.SetValue(Label.TextProperty, "GALNOVIK Facilities – Operations (Abilene)");
             __label8.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label8);
+            __section.Children.Add(__label8);
             var __label9 = new Label();
             __label9.SetValue(Label.TextProperty, "\uF2A0  325-555-0103");
             __label9.Style = FindSectionStyle("SectionLabelRedFont");
@@ -92,17 +92,17 @@ namespace EmergencyApp.PhoneNumbers
             __tap3.Tapped += AbileneFO_Tapped;
             __tap3.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label9.GestureRecognizers.Add (__tap3);
-            __frame.Children.Add(__label9);
+            __section.Children.Add(__label9);
             var __label10 = new Label();
             __label10.SetValue(Label.TextProperty, "Dallas VA");
             __label10.Style = FindSectionStyle("SectionSubLabelBlackFont");
-            __frame.Children.Add(__label10);
+            __section.Children.Add(__label10);
             var __boxView2 = new BoxView { Style = FindSectionStyle("HorizontalLine") };
-            __frame.Children.Add(__boxView2);
+            __section.Children.Add(__boxView2);
             var __label11 = new Label();
             __label11.SetValue(Label.TextProperty, "VA Police Department (VAPD) Non-Emergency Number");
             __label11.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label11);
+            __section.Children.Add(__label11);
             var __label12 = new Label();
             __label12.SetValue(Label.TextProperty, "\uF2A0  214-857-0411");
             __label12.Style = FindSectionStyle("SectionLabelRedFont");
@@ -110,11 +110,11 @@ namespace EmergencyApp.PhoneNumbers
             __tap4.Tapped += DallasVAPD_Tapped;
             __tap4.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label12.GestureRecognizers.Add (__tap4);
-            __frame.Children.Add(__label12);
+            __section.Children.Add(__label12);
             var __label13 = new Label();
             __label13.SetValue(Label.TextProperty, "GALNOVIK Safety Services (Abilene)");
             __label13.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label13);
+            __section.Children.Add(__label13);
             // This row repeats the Abilene entry shown under Dallas Southwest and reuses
             // AbileneSS_Tapped, so both rows dial through the same handler and must be edited
             // together.
@@ -125,11 +125,11 @@ namespace EmergencyApp.PhoneNumbers
             __tap5.Tapped += AbileneSS_Tapped;
             __tap5.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label14.GestureRecognizers.Add (__tap5);
-            __frame.Children.Add(__label14);
+            __section.Children.Add(__label14);
             var __label15 = new Label();
             __label15.SetValue(Label.TextProperty, "GALNOVIK Safety Services (Lubbock)");
             __label15.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label15);
+            __section.Children.Add(__label15);
             // Same pairing as above for Lubbock: LubbockSS_Tapped serves both rows.
             var __label16 = new Label();
             __label16.SetValue(Label.TextProperty, "\uF2A0  806-555-0102");
@@ -138,11 +138,11 @@ namespace EmergencyApp.PhoneNumbers
             __tap6.Tapped += LubbockSS_Tapped;
             __tap6.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label16.GestureRecognizers.Add (__tap6);
-            __frame.Children.Add(__label16);
+            __section.Children.Add(__label16);
             var __label17 = new Label();
             __label17.SetValue(Label.TextProperty, "VA Maintenance department");
             __label17.Style = FindSectionStyle("SectionLabelBlackFont");
-            __frame.Children.Add(__label17);
+            __section.Children.Add(__label17);
             var __label18 = new Label();
             __label18.SetValue(Label.TextProperty, "\uF2A0  214-857-1021");
             __label18.Style = FindSectionStyle("SectionLabelRedFont");
@@ -152,8 +152,8 @@ namespace EmergencyApp.PhoneNumbers
             __tap7.Tapped += DallasVA_Tapped;
             __tap7.SetValue (TapGestureRecognizer.NumberOfTapsRequiredProperty, 1);
             __label18.GestureRecognizers.Add (__tap7);
-            __frame.Children.Add(__label18);
-            return __frame;
+            __section.Children.Add(__label18);
+            return __section;
         }
     }
 }

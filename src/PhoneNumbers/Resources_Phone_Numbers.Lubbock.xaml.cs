@@ -12,36 +12,36 @@ namespace EmergencyApp.PhoneNumbers
 
             internal object LoadDataTemplate()
             {
-                var cursor = new StackLayout
+                var section = new StackLayout
                 {
                     Style = FindStyle("SectionStylesGrey")
                 };
-                cursor.Children.Add(new Label
+                section.Children.Add(new Label
                 {
                     Text = "LUBBOCK",
                     Style = FindStyle("SectionHeader")
                 });
-                cursor.Children.Add(new BoxView
+                section.Children.Add(new BoxView
                 {
                     Style = FindStyle("HorizontalLine")
                 });
                 // The entries appear on screen in the order of these calls.
-                AddPhoneEntry(cursor, "Campus Police Department (CALDERA) Non-Emergency Number", "\uF2A0  806-555-0100", root.LubbockCALDERA_Tapped);
-                AddPhoneEntry(cursor, " Lubbock Police Department (LPD) Non-Emergency Number", "\uF2A0  806-775-2865", root.LubbockLPD_Tapped);
-                AddPhoneEntry(cursor, "Lubbock Police Department (LPD) Homeless Outreach Team (HOT)", "\uF2A0  806-775-2975", root.LubbockLPDHOT_Tapped);
-                AddPhoneEntry(cursor, "GALNOVIK Facilities – Operations (Lubbock)", "\uF2A0  806-555-0101", root.LubbockFO_Tapped);
-                AddPhoneEntry(cursor, "GALNOVIK Safety Services", "\uF2A0  806-555-0102", root.LubbockSS_Tapped);
-                AddPhoneEntry(cursor, "Information Technology", "\uF2A0  806-555-0103", root.LubbockIT_Tapped);
-                return cursor;
+                AddPhoneEntry(section, "Campus Police Department (CALDERA) Non-Emergency Number", "\uF2A0  806-555-0100", root.LubbockCALDERA_Tapped);
+                AddPhoneEntry(section, " Lubbock Police Department (LPD) Non-Emergency Number", "\uF2A0  806-775-2865", root.LubbockLPD_Tapped);
+                AddPhoneEntry(section, "Lubbock Police Department (LPD) Homeless Outreach Team (HOT)", "\uF2A0  806-775-2975", root.LubbockLPDHOT_Tapped);
+                AddPhoneEntry(section, "GALNOVIK Facilities – Operations (Lubbock)", "\uF2A0  806-555-0101", root.LubbockFO_Tapped);
+                AddPhoneEntry(section, "GALNOVIK Safety Services", "\uF2A0  806-555-0102", root.LubbockSS_Tapped);
+                AddPhoneEntry(section, "Information Technology", "\uF2A0  806-555-0103", root.LubbockIT_Tapped);
+                return section;
             }
 
             /// <summary>
             /// Adds the title label and then the number label, so each title sits directly above
             /// its number in the stack.
             /// </summary>
-            private void AddPhoneEntry(StackLayout cursor, string title, string number, EventHandler tapped)
+            private void AddPhoneEntry(StackLayout section, string title, string number, EventHandler tapped)
             {
-                cursor.Children.Add(new Label
+                section.Children.Add(new Label
                 {
                     Text = title,
                     Style = FindStyle("SectionLabelBlackFont")
@@ -58,7 +58,7 @@ namespace EmergencyApp.PhoneNumbers
                 // Only the number label gets the gesture; tapping the title does nothing.
                 tapGesture.Tapped += tapped;
                 numberLabel.GestureRecognizers.Add(tapGesture);
-                cursor.Children.Add(numberLabel);
+                section.Children.Add(numberLabel);
             }
 
             /// <summary>
