@@ -12,47 +12,47 @@ namespace EmergencyApp.ActiveShooter {
 			internal Resource_AS root;
 
 			internal object LoadDataTemplate() {
-				var root = new StackLayout();
+				var section = new StackLayout();
 				var nameScope = new NameScope();
 				// Each template instance gets its own name scope, so names never clash between the
 				// panels it creates.
-				NameScope.SetNameScope(root, nameScope);
-				root.Style = (Style)ProvideResource("SectionStylesGrey", VisualElement.StyleProperty, nameScope, root);
+				NameScope.SetNameScope(section, nameScope);
+				section.Style = (Style)ProvideResource("SectionStylesGrey", VisualElement.StyleProperty, nameScope, section);
 				// This is set after the style on purpose, so that it overrides any background the
 				// style gives.
-				root.BackgroundColor = Color.FromRgb(212, 237, 218);
+				section.BackgroundColor = Color.FromRgb(212, 237, 218);
 
 				var header = new Label { Text = "AFTER" };
-				header.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, header, root);
+				header.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, header, section);
 				header.Margin = new Thickness(0, 0, 0, 10);
 				// The size is set after the style as well, so that it overrides the style's font
 				// size.
 				header.FontSize = 20;
-				root.Children.Add(header);
+				section.Children.Add(header);
 
 				var sectionHeader = new Label { Text = "Be Safe" };
-				sectionHeader.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, sectionHeader, root);
+				sectionHeader.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, sectionHeader, section);
 				sectionHeader.FontSize = 20;
 				sectionHeader.FontAttributes = FontAttributes.Bold;
-				root.Children.Add(sectionHeader);
+				section.Children.Add(sectionHeader);
 
-				root.Children.Add(CreateBullet("Help law enforcement.", root, nameScope));
-				root.Children.Add(CreateBullet("Seek out medical help.", root, nameScope));
-				root.Children.Add(CreateBullet("Help others survive.", root, nameScope));
-				root.Children.Add(CreateBullet("Seek help to cope with psychological trauma.", root, nameScope));
-				return root;
+				section.Children.Add(CreateBullet("Help law enforcement.", section, nameScope));
+				section.Children.Add(CreateBullet("Seek out medical help.", section, nameScope));
+				section.Children.Add(CreateBullet("Help others survive.", section, nameScope));
+				section.Children.Add(CreateBullet("Seek help to cope with psychological trauma.", section, nameScope));
+				return section;
 			}
 
-			StackLayout CreateBullet(string text, StackLayout root, INameScope nameScope) {
+			StackLayout CreateBullet(string text, StackLayout section, INameScope nameScope) {
 				var bullet = new StackLayout();
-				bullet.Style = (Style)ProvideResource("BulletLabelStyle", VisualElement.StyleProperty, nameScope, bullet, root);
+				bullet.Style = (Style)ProvideResource("BulletLabelStyle", VisualElement.StyleProperty, nameScope, bullet, section);
 
 				var mark = new Label { Text = "•" };
-				mark.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, mark, bullet, root);
+				mark.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, mark, bullet, section);
 				bullet.Children.Add(mark);
 
 				var paragraph = new Label { Text = text };
-				paragraph.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, paragraph, bullet, root);
+				paragraph.Style = (Style)ProvideResource("AfterTemplateFonts", VisualElement.StyleProperty, nameScope, paragraph, bullet, section);
 				bullet.Children.Add(paragraph);
 				return bullet;
 			}
@@ -64,7 +64,7 @@ namespace EmergencyApp.ActiveShooter {
 			object ProvideResource(string key, BindableProperty property, INameScope nameScope, params object[] elements) {
 				// Parent chain order matters: innermost element first, then the caller's own
 				// parents, since lookup walks this array front to back. For a bullet mark that is
-				// mark, bullet, root, then parentValues.
+				// mark, bullet, section, then parentValues.
 				var parents = new object[elements.Length + parentValues.Length];
 				Array.Copy(elements, 0, parents, 0, elements.Length);
 				Array.Copy(parentValues, 0, parents, elements.Length, parentValues.Length);

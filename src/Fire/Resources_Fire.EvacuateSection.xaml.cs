@@ -14,7 +14,7 @@ namespace EmergencyApp.Fire
                 // Every element calls FindStyle, so all eight style keys must resolve before this
                 // tree can be returned. The bullet rows keep the order in which the instructions
                 // are shown, top to bottom.
-                var stack_0 = new StackLayout
+                var section = new StackLayout
                 {
                     Style = FindStyle(@"SectionStylesGrey"),
                     Children =
@@ -81,7 +81,7 @@ namespace EmergencyApp.Fire
                 };
                 // A new tree is built on each call, so each use of the template gets its own
                 // elements.
-                return stack_0;
+                return section;
             }
 
             /// <summary>
