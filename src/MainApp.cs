@@ -362,7 +362,7 @@ namespace EmergencyApp
         /// </summary>
         public static bool LoadDevices()
         {
-            DeviceList = TDevice.LoadFromXMLString();
+            DeviceList = TDevice.LoadFromXML();
             foreach (TDevice device in DeviceList)
             {
                 owner.InvokeIfRequired(function =>

@@ -31,7 +31,7 @@ namespace EmergencyApp.ActiveShooter
                 // The explicit BackgroundColor is set after Style, so it overrides any background
                 // that "SectionStylesGrey" supplies. The channels are 0–1 fractions; 0.953 and
                 // 0.804 are about 243/255 and 205/255, which gives the pale yellow.
-                var sl = new StackLayout
+                var section = new StackLayout
                 {
                     Style = GetStyle("SectionStylesGrey"),
                     BackgroundColor = new Color(1d, 0.9529411792755127, 0.8039215803146362, 1d)
@@ -47,7 +47,7 @@ namespace EmergencyApp.ActiveShooter
 
                 // Children render in the order they are added, so the heading comes before the
                 // bullets.
-                sl.Children.Add(taskNameLabel);
+                section.Children.Add(taskNameLabel);
 
                 var prepareLabel = new Label
                 {
@@ -57,7 +57,7 @@ namespace EmergencyApp.ActiveShooter
                     FontAttributes = FontAttributes.Bold
                 };
 
-                sl.Children.Add(prepareLabel);
+                section.Children.Add(prepareLabel);
                
                 // Each bullet is a two-label row whose layout comes from "BulletLabelStyle"; the
                 // marker and the text are separate labels so they keep the same font style.
@@ -78,7 +78,7 @@ namespace EmergencyApp.ActiveShooter
                         Style = GetStyle("NowTemplateFonts")
                     });
                     
-                sl.Children.Add(signUpBullet);                
+                section.Children.Add(signUpBullet);                
 
                 var saySomethingBullet = new StackLayout
                 {
@@ -97,7 +97,7 @@ namespace EmergencyApp.ActiveShooter
                         Style = GetStyle("NowTemplateFonts")
                     });
                     
-                sl.Children.Add(saySomethingBullet);
+                section.Children.Add(saySomethingBullet);
 
                 var communityResponsePlansBullet = new StackLayout
                 {
@@ -116,7 +116,7 @@ namespace EmergencyApp.ActiveShooter
                         Style = GetStyle("NowTemplateFonts")
                     });
                     
-                sl.Children.Add(communityResponsePlansBullet);
+                section.Children.Add(communityResponsePlansBullet);
 
                 var exitsAndHidingBullet = new StackLayout
                 {
@@ -135,9 +135,9 @@ namespace EmergencyApp.ActiveShooter
                         Style = GetStyle("NowTemplateFonts")
                     });
                     
-                sl.Children.Add(exitsAndHidingBullet);
+                section.Children.Add(exitsAndHidingBullet);
 
-                return sl;
+                return section;
             });
         }
     }

@@ -38,7 +38,7 @@ namespace EmergencyApp.Classes
         /// Reads Devices.xml from the executable's folder. A missing, unreadable or malformed file
         /// yields an empty list rather than an exception.
         /// </summary>
-        public static List<TDevice> LoadFromXMLString()
+        public static List<TDevice> LoadFromXML()
         {
             try
             {

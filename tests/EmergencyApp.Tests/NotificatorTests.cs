@@ -67,7 +67,7 @@ namespace EmergencyApp.Tests
                 var grid = Field<DataGridView>(new MainApp(), "mgDeviceList");
                 await Until(() => grid.Rows.Count == 1 && ShowsAlert(grid, 0));
                 Assert.Equal("Lab A", grid.Rows[0].Cells[1].Value);
-                Assert.Equal("S1", TDevice.LoadFromXMLString().Single().Serial);
+                Assert.Equal("S1", TDevice.LoadFromXML().Single().Serial);
             });
         }
 
@@ -95,7 +95,7 @@ namespace EmergencyApp.Tests
                 Assert.Equal(new[] { "Lab A", "Lab B" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
                 Assert.Equal(new[] { "S1:True", "S3:False" }, Listed.Select(d => d.Serial + ":" + d.Enable));
                 Assert.Equal(new object[] { true, false }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[0].Value));
-                Assert.Equal(new[] { "S1:True", "S3:False" }, TDevice.LoadFromXMLString().Select(d => d.Serial + ":" + d.Enable));
+                Assert.Equal(new[] { "S1:True", "S3:False" }, TDevice.LoadFromXML().Select(d => d.Serial + ":" + d.Enable));
             });
         }
 
@@ -121,7 +121,7 @@ namespace EmergencyApp.Tests
             {
                 DataGridView grid = await Open(new MainApp());
                 grid.Rows[0].Cells[0].Value = false;
-                Assert.False(TDevice.LoadFromXMLString().Single().Enable);
+                Assert.False(TDevice.LoadFromXML().Single().Enable);
             });
         }
 

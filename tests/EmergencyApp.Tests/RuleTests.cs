@@ -67,13 +67,13 @@ namespace EmergencyApp.Tests
         public void Devices_xml_round_trips_and_a_malformed_file_gives_an_empty_list()
         {
             TDevice.SaveToXML(new List<TDevice> { new TDevice { ID = 0, Title = "Lab A", IpPort = "http://127.0.0.1:1/", Serial = "S1", Enable = false, Status = true } });
-            TDevice read = TDevice.LoadFromXMLString().Single();
+            TDevice read = TDevice.LoadFromXML().Single();
             Assert.Equal(new object[] { 0, "Lab A", "http://127.0.0.1:1/", "S1", false, true }, new object[] { read.ID, read.Title, read.IpPort, read.Serial, read.Enable, read.Status });
             File.WriteAllText(DevicesXml, "<ArrayOfTDevice><TDevice>");
-            Assert.Empty(TDevice.LoadFromXMLString());
+            Assert.Empty(TDevice.LoadFromXML());
             // The malformed file is released, so the list can be saved again.
             TDevice.SaveToXML(new List<TDevice> { read });
-            Assert.Equal("S1", TDevice.LoadFromXMLString().Single().Serial);
+            Assert.Equal("S1", TDevice.LoadFromXML().Single().Serial);
         }
 
         [Fact]
